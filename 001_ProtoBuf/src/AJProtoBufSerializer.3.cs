@@ -16,7 +16,7 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 			// non-zero constructor default would overwrite a saved zero.
 			if(val!=((Int32)0))
 			{
-				ProtoWriter.WriteFieldHeader(1,WireType.Varint,dest);
+				ProtoWriter.WriteFieldHeader(1,WireType.Variant,dest);
 				ProtoWriter.WriteInt32(val,dest);
 			}
 		}
@@ -24,7 +24,7 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 			int val=(obj).SetIndex;
 			if(val!=((Int32)0))
 			{
-				ProtoWriter.WriteFieldHeader(2,WireType.Varint,dest);
+				ProtoWriter.WriteFieldHeader(2,WireType.Variant,dest);
 				ProtoWriter.WriteInt32(val,dest);
 			}
 		}
@@ -48,7 +48,7 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 			int val=(obj).Price;
 			if(val!=((Int32)0))
 			{
-				ProtoWriter.WriteFieldHeader(5,WireType.Varint,dest);
+				ProtoWriter.WriteFieldHeader(5,WireType.Variant,dest);
 				ProtoWriter.WriteInt32(val,dest);
 			}
 		}
@@ -96,7 +96,7 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 			int val=(obj).MaxCondition;
 			if(val!=((Int32)0))
 			{
-				ProtoWriter.WriteFieldHeader(10,WireType.Varint,dest);
+				ProtoWriter.WriteFieldHeader(10,WireType.Variant,dest);
 				ProtoWriter.WriteInt32(val,dest);
 			}
 		}
@@ -114,7 +114,7 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 			int val=(obj).UpgradeLevel;
 			if(val!=((Int32)0))
 			{
-				ProtoWriter.WriteFieldHeader(12,WireType.Varint,dest);
+				ProtoWriter.WriteFieldHeader(12,WireType.Variant,dest);
 				ProtoWriter.WriteInt32(val,dest);
 			}
 		}
@@ -122,7 +122,7 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 			int val=(obj).FixingDelayPerUnit;
 			if(val!=((Int32)0))
 			{
-				ProtoWriter.WriteFieldHeader(13,WireType.Varint,dest);
+				ProtoWriter.WriteFieldHeader(13,WireType.Variant,dest);
 				ProtoWriter.WriteInt32(val,dest);
 			}
 		}
@@ -150,7 +150,7 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 			// back as the default.
 			if(val!=((VehicleUpgradeType)((Int32)0)))
 			{
-				ProtoWriter.WriteFieldHeader(16,WireType.Varint,dest);
+				ProtoWriter.WriteFieldHeader(16,WireType.Variant,dest);
 				switch(val)
 				{
 					case VehicleUpgradeType.TopSpeedUpgrade:
@@ -180,7 +180,7 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 			// below, independent of the C# values.
 			if(val!=((VehiclePartType)((Int32)0)))
 			{
-				ProtoWriter.WriteFieldHeader(17,WireType.Varint,dest);
+				ProtoWriter.WriteFieldHeader(17,WireType.Variant,dest);
 				switch(val)
 				{
 					case VehiclePartType.InstallablePart:
@@ -214,7 +214,7 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 			bool val=(obj).HasAction;
 			if(val==true)
 			{
-				ProtoWriter.WriteFieldHeader(18,WireType.Varint,dest);
+				ProtoWriter.WriteFieldHeader(18,WireType.Variant,dest);
 				ProtoWriter.WriteBoolean(val,dest);
 			}
 		}
@@ -453,7 +453,7 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 			bool val=(obj).Bought;
 			if(val==true)
 			{
-				ProtoWriter.WriteFieldHeader(1,WireType.Varint,dest);
+				ProtoWriter.WriteFieldHeader(1,WireType.Variant,dest);
 				ProtoWriter.WriteBoolean(val,dest);
 			}
 		}
@@ -475,7 +475,7 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 			// the same number in both Write and Read, or older saves decode to the wrong state.
 			if(val!=((UpgradeState)((Int32)0)))
 			{
-				ProtoWriter.WriteFieldHeader(3,WireType.Varint,dest);
+				ProtoWriter.WriteFieldHeader(3,WireType.Variant,dest);
 				switch(val)
 				{
 					case UpgradeState.NotInstalled:
@@ -517,7 +517,7 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 			int val=(obj).CurrentCondition;
 			if(val!=((Int32)0))
 			{
-				ProtoWriter.WriteFieldHeader(4,WireType.Varint,dest);
+				ProtoWriter.WriteFieldHeader(4,WireType.Variant,dest);
 				ProtoWriter.WriteInt32(val,dest);
 			}
 		}
@@ -620,42 +620,42 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 			global::Game.GameEvent.GameEventType val=(obj).EventType;
 			// Unlike the other enums here, the event type is always written with no default check,
 			// so even the member that maps to wire 0 appears in the stream.
-			ProtoWriter.WriteFieldHeader(1,WireType.Varint,dest);
+			ProtoWriter.WriteFieldHeader(1,WireType.Variant,dest);
 			switch(val)
 			{
-				case global::Game.GameEvent.GameEventType.ShowCutScene:
+				case global::Game.GameEvent.GameEventType.ItemInstalled:
 				ProtoWriter.WriteInt32(((Int32)0),dest);
 				break;
 				
-				case global::Game.GameEvent.GameEventType.QuitLocationTrigger:
+				case global::Game.GameEvent.GameEventType.LevelCompleted:
 				ProtoWriter.WriteInt32(((Int32)1),dest);
 				break;
 				
-				case global::Game.GameEvent.GameEventType.ShowMessage:
+				case global::Game.GameEvent.GameEventType.StageCompleted:
 				ProtoWriter.WriteInt32(((Int32)2),dest);
 				break;
 				
-				case global::Game.GameEvent.GameEventType.ReloadingScenes:
+				case global::Game.GameEvent.GameEventType.VehicleLeveled:
 				ProtoWriter.WriteInt32(((Int32)3),dest);
 				break;
 				
-				case global::Game.GameEvent.GameEventType.ShowTipsMessage:
+				case global::Game.GameEvent.GameEventType.EnteringGig:
 				ProtoWriter.WriteInt32(((Int32)4),dest);
 				break;
 				
-				case global::Game.GameEvent.GameEventType.PopupView:
+				case global::Game.GameEvent.GameEventType.VehicleBroken:
 				ProtoWriter.WriteInt32(((Int32)5),dest);
 				break;
 				
-				case global::Game.GameEvent.GameEventType.CutScenePlayed:
+				case global::Game.GameEvent.GameEventType.VehicleFixed:
 				ProtoWriter.WriteInt32(((Int32)6),dest);
 				break;
 				
-				case global::Game.GameEvent.GameEventType.PopupFX:
+				case global::Game.GameEvent.GameEventType.VehiclePermanentlyFixed:
 				ProtoWriter.WriteInt32(((Int32)7),dest);
 				break;
 				
-				case global::Game.GameEvent.GameEventType.StopAudios:
+				case global::Game.GameEvent.GameEventType.CareerLevelUp:
 				ProtoWriter.WriteInt32(((Int32)8),dest);
 				break;
 				
@@ -695,39 +695,39 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 				switch(tmp)
 				{
 					case ((Int32)0):
-					enumval=global::Game.GameEvent.GameEventType.ShowCutScene;
+					enumval=global::Game.GameEvent.GameEventType.ItemInstalled;
 					break;
 					
 					case ((Int32)1):
-					enumval=global::Game.GameEvent.GameEventType.QuitLocationTrigger;
+					enumval=global::Game.GameEvent.GameEventType.LevelCompleted;
 					break;
 					
 					case ((Int32)2):
-					enumval=global::Game.GameEvent.GameEventType.ShowMessage;
+					enumval=global::Game.GameEvent.GameEventType.StageCompleted;
 					break;
 					
 					case ((Int32)3):
-					enumval=global::Game.GameEvent.GameEventType.ReloadingScenes;
+					enumval=global::Game.GameEvent.GameEventType.VehicleLeveled;
 					break;
 					
 					case ((Int32)4):
-					enumval=global::Game.GameEvent.GameEventType.ShowTipsMessage;
+					enumval=global::Game.GameEvent.GameEventType.EnteringGig;
 					break;
 					
 					case ((Int32)5):
-					enumval=global::Game.GameEvent.GameEventType.PopupView;
+					enumval=global::Game.GameEvent.GameEventType.VehicleBroken;
 					break;
 					
 					case ((Int32)6):
-					enumval=global::Game.GameEvent.GameEventType.CutScenePlayed;
+					enumval=global::Game.GameEvent.GameEventType.VehicleFixed;
 					break;
 					
 					case ((Int32)7):
-					enumval=global::Game.GameEvent.GameEventType.PopupFX;
+					enumval=global::Game.GameEvent.GameEventType.VehiclePermanentlyFixed;
 					break;
 					
 					case ((Int32)8):
-					enumval=global::Game.GameEvent.GameEventType.StopAudios;
+					enumval=global::Game.GameEvent.GameEventType.CareerLevelUp;
 					break;
 					
 					default:
@@ -823,7 +823,7 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 			bool val=(obj).IsThought;
 			if(val==true)
 			{
-				ProtoWriter.WriteFieldHeader(7,WireType.Varint,dest);
+				ProtoWriter.WriteFieldHeader(7,WireType.Variant,dest);
 				ProtoWriter.WriteBoolean(val,dest);
 			}
 		}

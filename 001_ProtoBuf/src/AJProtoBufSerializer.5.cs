@@ -86,7 +86,7 @@ public sealed partial class AJProtoBufSerializer : TypeModel
 					{
 						System.Collections.Generic.List<BundleLevel> obj2 = list;
 						SubItemToken token = ProtoReader.StartSubItem(b);
-						BundleLevel item = Read(null, b);
+						BundleLevel item = Read((BundleLevel)null, b);
 						ProtoReader.EndSubItem(token, b);
 						obj2.Add(item);
 					}
@@ -891,7 +891,7 @@ public sealed partial class AJProtoBufSerializer : TypeModel
 						// Every entry is read into a new object, never into an existing one.
 						// Entries read from the stream are appended to any list the target already
 						// holds.
-						TransactionHistory.TransactionData item = Read(null, b);
+						TransactionHistory.TransactionData item = Read((TransactionHistory.TransactionData)null, b);
 						ProtoReader.EndSubItem(token, b);
 						obj2.Add(item);
 					}
@@ -922,7 +922,7 @@ public sealed partial class AJProtoBufSerializer : TypeModel
 					{
 						System.Collections.Generic.List<TransactionHistory.TransactionData> obj4 = list2;
 						SubItemToken token2 = ProtoReader.StartSubItem(b);
-						TransactionHistory.TransactionData item2 = Read(null, b);
+						TransactionHistory.TransactionData item2 = Read((TransactionHistory.TransactionData)null, b);
 						ProtoReader.EndSubItem(token2, b);
 						obj4.Add(item2);
 					}

@@ -118,6 +118,25 @@ public partial class VehicleParameters
 }
 
 [global::ProtoBuf.ProtoContractAttribute()]
+public partial class Price
+{
+  [global::ProtoBuf.ProtoMemberAttribute(1)]
+  public int Amount { get; set; }
+
+  [global::ProtoBuf.ProtoMemberAttribute(2)]
+  public CurrencyType Currency { get; set; }
+
+  [global::ProtoBuf.ProtoMemberAttribute(3)]
+  public string CurrencyIconName { get; set; }
+
+  public enum CurrencyType
+  {
+    MONEY,
+    CREDITS
+  }
+}
+
+[global::ProtoBuf.ProtoContractAttribute()]
 public partial class VehicleInfo
 {
   private Data_DateTime _FixingStartTimeUTC;
@@ -270,6 +289,55 @@ public partial class VehicleInfo
   {
     m_equippedGadgets_dirty = true;
     EquippedGadgetIds.Remove(id);
+  }
+}
+
+public enum ItemState
+{
+  Ok,
+  Destroyed,
+  Upgrading,
+  Locked
+}
+
+[global::ProtoBuf.ProtoContractAttribute()]
+public partial class Data_DateTime
+{
+  [global::ProtoBuf.ProtoMemberAttribute(1)]
+  public double unixTime;
+}
+
+/// <summary>
+/// A list of strings that carries its own length. listLength follows the list as it is built or
+/// changed through this class.
+/// </summary>
+[global::ProtoBuf.ProtoContractAttribute()]
+public partial class Data_StringList
+{
+  [global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = true)]
+  public int listLength;
+
+  [global::ProtoBuf.ProtoMemberAttribute(2)]
+  public global::System.Collections.Generic.List<string> managedList = new global::System.Collections.Generic.List<string>();
+
+  public static implicit operator Data_StringList(global::System.Collections.Generic.List<string> list)
+  {
+    Data_StringList stringList = new Data_StringList();
+    stringList.managedList = list;
+    stringList.listLength = list.Count;
+    return stringList;
+  }
+
+  public void Add(string item)
+  {
+    managedList.Add(item);
+    listLength = managedList.Count;
+  }
+
+  public void Remove(string item)
+  {
+    managedList.Remove(item);
+    listLength = managedList.Count;
   }
 }
 
@@ -900,6 +968,38 @@ namespace Game
   }
 }
 
+namespace Game.Progress
+{
+  /// <summary>
+  /// Invalid is the placeholder of a new LevelParameters and has no wire number.
+  /// </summary>
+  public enum ThemeCategory
+  {
+    Water,
+    Forest,
+    Snow,
+    Desert,
+    Lost,
+    Chinese_0,
+    Egypt_0,
+    Custom,
+    Invalid
+  }
+
+  public enum Stage
+  {
+    Campaign_0,
+    Campaign_1,
+    Campaign_2,
+    Campaign_3,
+    Campaign_4,
+    Campaign_5,
+    Campaign_6,
+    Campaign_7,
+    Invalid
+  }
+}
+
 [global::ProtoBuf.ProtoContractAttribute()]
 public partial class VehiclePartParameters
 {
@@ -1050,4 +1150,20 @@ public partial class VehiclePartParameters
       return "" + SetIndex + Index;
     }
   }
+}
+
+public enum VehicleUpgradeType
+{
+  TopSpeedUpgrade,
+  AccelerationUpgrade,
+  AccelspeedUpgrade
+}
+
+public enum VehiclePartType
+{
+  InstallablePart,
+  ModificationalPart,
+  ConsumablePart,
+  TrapPart,
+  ActivatingForwardPart
 }

@@ -176,6 +176,43 @@ public class VMessage {
     }
 }
 
+/// <summary>
+/// OK is the default, which VMessage does not write.
+/// </summary>
+public enum ResponseCode {
+    OK,
+    ProtocolViolation,
+    UserBanned,
+    AuthFailure,
+    NewToken,
+    Error
+}
+
+[global::ProtoBuf.ProtoContract()]
+public class VehiclePartInfo {
+    [global::ProtoBuf.ProtoMember(1)]
+    public bool Bought { get; set; }
+
+    [global::ProtoBuf.ProtoMember(2)]
+    public Data_DateTime UpgradeStartTimeUTC { get; set; }
+
+    [global::ProtoBuf.ProtoMember(3)]
+    public UpgradeState State { get; set; }
+
+    [global::ProtoBuf.ProtoMember(4)]
+    public int CurrentCondition { get; set; }
+}
+
+public enum UpgradeState {
+    NotInstalled,
+    PendingInstall,
+    ProgressInstall,
+    Installed,
+    PendingUninstall,
+    ProgressUninstall,
+    NotBought
+}
+
 namespace Game {
     [global::ProtoBuf.ProtoContract()]
     public class IAPParameters {
@@ -400,6 +437,14 @@ public class BundleInfo {
         get => _State;
         set => _State = value;
     }
+}
+
+public enum BundleState {
+    Locked,
+    Available,
+    Acquiring,
+    Acquired,
+    Unknown
 }
 
 namespace Game {

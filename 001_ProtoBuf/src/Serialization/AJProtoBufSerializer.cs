@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 
-namespace Serialization
-{
 	public sealed partial class AJProtoBufSerializer : ProtoBuf.Meta.TypeModel
 	{
 		private static readonly System.Collections.Generic.Dictionary<global::System.Type, int> knownTypes;
@@ -13,15 +11,15 @@ namespace Serialization
 		static AJProtoBufSerializer()
 		{
 			knownTypes = new System.Collections.Generic.Dictionary<global::System.Type, int>(58);
-			knownTypes.Add(typeof(global::Serialization.PBValue<bool>), 37);
-			knownTypes.Add(typeof(global::Serialization.PBValue<global::Serialization.PBList<global::Game.IO.LevelBlock.Data_Vector3>>), 37);
-			knownTypes.Add(typeof(global::Serialization.PBValue<global::Serialization.Component_Proxy>), 37);
-			knownTypes.Add(typeof(global::Serialization.PBValue<global::Game.IO.LevelBlock.Data_Vector3>), 37);
-			knownTypes.Add(typeof(global::Serialization.PBValue<global::Serialization.Transform_Proxy>), 37);
-			knownTypes.Add(typeof(global::Serialization.PBValue<float>), 37);
-			knownTypes.Add(typeof(global::Serialization.PBValue<int>), 37);
-			knownTypes.Add(typeof(global::Serialization.PBValue<string>), 37);
-			knownTypes.Add(typeof(global::Serialization.VMessage), 8);
+			knownTypes.Add(typeof(global::PBValue<bool>), 37);
+			knownTypes.Add(typeof(global::PBValue<global::PBList<global::Game.IO.LevelBlock.Data_Vector3>>), 37);
+			knownTypes.Add(typeof(global::PBValue<global::Component_Proxy>), 37);
+			knownTypes.Add(typeof(global::PBValue<global::Game.IO.LevelBlock.Data_Vector3>), 37);
+			knownTypes.Add(typeof(global::PBValue<global::Transform_Proxy>), 37);
+			knownTypes.Add(typeof(global::PBValue<float>), 37);
+			knownTypes.Add(typeof(global::PBValue<int>), 37);
+			knownTypes.Add(typeof(global::PBValue<string>), 37);
+			knownTypes.Add(typeof(global::VMessage), 8);
 			knownTypes.Add(typeof(global::Game.LevelParameters), 9);
 			knownTypes.Add(typeof(global::Game.LevelTargetInfo), 10);
 			knownTypes.Add(typeof(global::Game.Progress.ThemeCategory), 11);
@@ -31,55 +29,55 @@ namespace Serialization
 			knownTypes.Add(typeof(global::Game.IO.LevelBlockComponent), 15);
 			knownTypes.Add(typeof(global::Game.ResourceId), 16);
 			knownTypes.Add(typeof(global::Game.CharacterInfo), 17);
-			knownTypes.Add(typeof(global::Serialization.LevelInfo), 18);
-			knownTypes.Add(typeof(global::Serialization.VehiclePartParameters), 19);
-			knownTypes.Add(typeof(global::Serialization.VehiclePartInfo), 20);
+			knownTypes.Add(typeof(global::LevelInfo), 18);
+			knownTypes.Add(typeof(global::VehiclePartParameters), 19);
+			knownTypes.Add(typeof(global::VehiclePartInfo), 20);
 			knownTypes.Add(typeof(global::Game.GameEvent), 21);
 			knownTypes.Add(typeof(global::Game.CutsceneFrame), 22);
 			knownTypes.Add(typeof(global::Game.CutsceneParameters), 23);
-			knownTypes.Add(typeof(global::Serialization.VehicleParameters), 24);
-			knownTypes.Add(typeof(global::Serialization.VehicleInfo), 25);
+			knownTypes.Add(typeof(global::VehicleParameters), 24);
+			knownTypes.Add(typeof(global::VehicleInfo), 25);
 			knownTypes.Add(typeof(global::Game.BundleParameters), 26);
-			knownTypes.Add(typeof(global::Serialization.BundleInfo), 27);
+			knownTypes.Add(typeof(global::BundleInfo), 27);
 			knownTypes.Add(typeof(global::Game.BundleStage), 28);
 			knownTypes.Add(typeof(global::Game.BundleLevel), 29);
-			knownTypes.Add(typeof(global::Serialization.Data_DateTime), 30);
-			knownTypes.Add(typeof(global::Serialization.Data_StringList), 31);
-			knownTypes.Add(typeof(global::Serialization.ScoringParameters), 32);
+			knownTypes.Add(typeof(global::Data_DateTime), 30);
+			knownTypes.Add(typeof(global::Data_StringList), 31);
+			knownTypes.Add(typeof(global::ScoringParameters), 32);
 			knownTypes.Add(typeof(global::Game.TransactionHistory), 33);
-			knownTypes.Add(typeof(global::Serialization.Counter), 34);
+			knownTypes.Add(typeof(global::Counter), 34);
 			knownTypes.Add(typeof(global::Game.CharacterParameters), 35);
-			knownTypes.Add(typeof(global::Serialization.PBComponent), 36);
-			knownTypes.Add(typeof(global::Serialization.PBAbstractValue), 37);
-			knownTypes.Add(typeof(global::Serialization.ResponseCode), 38);
+			knownTypes.Add(typeof(global::PBComponent), 36);
+			knownTypes.Add(typeof(global::PBAbstractValue), 37);
+			knownTypes.Add(typeof(global::ResponseCode), 38);
 			knownTypes.Add(typeof(global::Game.IAPParameters), 39);
 			knownTypes.Add(typeof(global::Game.IO.LevelBlock.Data_Vector3), 40);
 			knownTypes.Add(typeof(global::Game.IO.LevelBlock.Data_Quaternion), 41);
 			knownTypes.Add(typeof(global::System.Collections.Generic.KeyValuePair<string, global::Game.IO.Data_KingHack>), 42);
 			knownTypes.Add(typeof(global::System.Collections.Generic.KeyValuePair<string, int>), 43);
-			knownTypes.Add(typeof(global::Serialization.Price), 44);
-			knownTypes.Add(typeof(global::Serialization.VehicleUpgradeType), 45);
-			knownTypes.Add(typeof(global::Serialization.VehiclePartType), 46);
-			knownTypes.Add(typeof(global::Serialization.UpgradeState), 47);
+			knownTypes.Add(typeof(global::Price), 44);
+			knownTypes.Add(typeof(global::VehicleUpgradeType), 45);
+			knownTypes.Add(typeof(global::VehiclePartType), 46);
+			knownTypes.Add(typeof(global::UpgradeState), 47);
 			knownTypes.Add(typeof(global::Game.GameEvent.GameEventType), 48);
-			knownTypes.Add(typeof(global::Serialization.ItemState), 49);
-			knownTypes.Add(typeof(global::Serialization.BundleState), 50);
+			knownTypes.Add(typeof(global::ItemState), 49);
+			knownTypes.Add(typeof(global::BundleState), 50);
 			knownTypes.Add(typeof(global::Game.TransactionHistory.TransactionData), 51);
-			knownTypes.Add(typeof(global::System.Collections.Generic.KeyValuePair<string, global::Serialization.PBAbstractValue>), 52);
-			knownTypes.Add(typeof(global::Serialization.Transform_Proxy), 53);
-			knownTypes.Add(typeof(global::Serialization.Component_Proxy), 54);
-			knownTypes.Add(typeof(global::Serialization.PBList<global::Game.IO.LevelBlock.Data_Vector3>), 55);
+			knownTypes.Add(typeof(global::System.Collections.Generic.KeyValuePair<string, global::PBAbstractValue>), 52);
+			knownTypes.Add(typeof(global::Transform_Proxy), 53);
+			knownTypes.Add(typeof(global::Component_Proxy), 54);
+			knownTypes.Add(typeof(global::PBList<global::Game.IO.LevelBlock.Data_Vector3>), 55);
 			knownTypes.Add(typeof(global::Game.IO.Data_KingHack), 56);
-			knownTypes.Add(typeof(global::Serialization.Price.CurrencyType), 57);
+			knownTypes.Add(typeof(global::Price.CurrencyType), 57);
 		}
 		
-		private static void Write(global::Serialization.VMessage message, ProtoBuf.ProtoWriter writer)
+		private static void Write(global::VMessage message, ProtoBuf.ProtoWriter writer)
 		{
 			// Only the exact VMessage type is handled here; a derived instance throws rather than
 			// being written with its base-type fields, since this method knows no subtype fields.
-			if (((object)message).GetType() != typeof(global::Serialization.VMessage))
+			if (((object)message).GetType() != typeof(global::VMessage))
 			{
-				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Serialization.VMessage), ((object)message).GetType());
+				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::VMessage), ((object)message).GetType());
 			}
 			string clientId = message.ClientId;
 			if (clientId != null)
@@ -108,10 +106,10 @@ namespace Serialization
 					ProtoBuf.ProtoWriter.WriteString(request, writer);
 				}
 			}
-			global::Serialization.ResponseCode responseCode = message.ResponseCode;
+			global::ResponseCode responseCode = message.ResponseCode;
 			// OK is the default and is left off the wire, so a reader that sees no field 5 keeps
 			// ResponseCode at its default; this relies on OK being the default value of the enum.
-			if (responseCode != global::Serialization.ResponseCode.OK)
+			if (responseCode != global::ResponseCode.OK)
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
 				// The wire numbers are fixed here per enum member, not taken from the enum's
@@ -121,22 +119,22 @@ namespace Serialization
 				{
 					// This case is never reached, because OK is filtered out above; it keeps the
 					// mapping symmetric with Read.
-					case global::Serialization.ResponseCode.OK:
+					case global::ResponseCode.OK:
 						ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 						break;
-					case global::Serialization.ResponseCode.ProtocolViolation:
+					case global::ResponseCode.ProtocolViolation:
 						ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 						break;
-					case global::Serialization.ResponseCode.UserBanned:
+					case global::ResponseCode.UserBanned:
 						ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 						break;
-					case global::Serialization.ResponseCode.AuthFailure:
+					case global::ResponseCode.AuthFailure:
 						ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 						break;
-					case global::Serialization.ResponseCode.NewToken:
+					case global::ResponseCode.NewToken:
 						ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 						break;
-					case global::Serialization.ResponseCode.Error:
+					case global::ResponseCode.Error:
 						ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 						break;
 					// A value outside the named members, such as one cast from an int, throws
@@ -168,7 +166,7 @@ namespace Serialization
 				Write(levelParameters, writer);
 				ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 			}
-			global::Serialization.LevelInfo levelInfo = message.LevelInfo;
+			global::LevelInfo levelInfo = message.LevelInfo;
 			if (levelInfo != null)
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.String, writer);
@@ -184,12 +182,12 @@ namespace Serialization
 				Write(characterInfo, writer);
 				ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 			}
-			global::System.Collections.Generic.List<global::Serialization.VehiclePartParameters> vehiclePartParameters = message.VehiclePartParameters;
+			global::System.Collections.Generic.List<global::VehiclePartParameters> vehiclePartParameters = message.VehiclePartParameters;
 			if (vehiclePartParameters != null)
 			{
 				// Each list element is written as its own field 10 entry, so an empty list and a
 				// null list both produce no bytes and read back as null.
-				foreach (global::Serialization.VehiclePartParameters item in vehiclePartParameters)
+				foreach (global::VehiclePartParameters item in vehiclePartParameters)
 				{
 					ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.String, writer);
 					token = ProtoBuf.ProtoWriter.StartSubItem((object)item, writer);
@@ -197,7 +195,7 @@ namespace Serialization
 					ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 				}
 			}
-			global::Serialization.VehiclePartInfo vehiclePartInfo = message.VehiclePartInfo;
+			global::VehiclePartInfo vehiclePartInfo = message.VehiclePartInfo;
 			if (vehiclePartInfo != null)
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.String, writer);
@@ -205,10 +203,10 @@ namespace Serialization
 				Write(vehiclePartInfo, writer);
 				ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 			}
-			global::System.Collections.Generic.List<global::Serialization.VehicleParameters> vehicleParameters = message.VehicleParameters;
+			global::System.Collections.Generic.List<global::VehicleParameters> vehicleParameters = message.VehicleParameters;
 			if (vehicleParameters != null)
 			{
-				foreach (global::Serialization.VehicleParameters item in vehicleParameters)
+				foreach (global::VehicleParameters item in vehicleParameters)
 				{
 					ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.String, writer);
 					token = ProtoBuf.ProtoWriter.StartSubItem((object)item, writer);
@@ -216,7 +214,7 @@ namespace Serialization
 					ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 				}
 			}
-			global::Serialization.VehicleInfo vehicleInfo = message.VehicleInfo;
+			global::VehicleInfo vehicleInfo = message.VehicleInfo;
 			if (vehicleInfo != null)
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.String, writer);
@@ -246,7 +244,7 @@ namespace Serialization
 					ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 				}
 			}
-			global::Serialization.BundleInfo bundleInfo = message.BundleInfo;
+			global::BundleInfo bundleInfo = message.BundleInfo;
 			if (bundleInfo != null)
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(16, ProtoBuf.WireType.String, writer);
@@ -273,7 +271,7 @@ namespace Serialization
 					ProtoBuf.ProtoWriter.WriteInt32(versionPart, writer);
 				}
 			}
-			global::Serialization.ScoringParameters scoringParameters = message.ScoringParameters;
+			global::ScoringParameters scoringParameters = message.ScoringParameters;
 			if (scoringParameters != null)
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(19, ProtoBuf.WireType.String, writer);
@@ -281,7 +279,7 @@ namespace Serialization
 				Write(scoringParameters, writer);
 				ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 			}
-			global::Serialization.Counter counter = message.Counter;
+			global::Counter counter = message.Counter;
 			if (counter != null)
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(20, ProtoBuf.WireType.String, writer);
@@ -325,7 +323,7 @@ namespace Serialization
 		/// means create one. Unknown field numbers are skipped, so newer senders can add fields
 		/// without breaking this reader.
 		/// </summary>
-		private static global::Serialization.VMessage Read(global::Serialization.VMessage message, ProtoBuf.ProtoReader reader)
+		private static global::VMessage Read(global::VMessage message, ProtoBuf.ProtoReader reader)
 		{
 			int fieldNumber;
 			// ReadFieldHeader returns 0 at the end of the message or sub-item, which ends the
@@ -340,7 +338,7 @@ namespace Serialization
 					// consistent for references back to it.
 					if (message == null)
 					{
-						global::Serialization.VMessage createdInstance = new global::Serialization.VMessage();
+						global::VMessage createdInstance = new global::VMessage();
 						ProtoBuf.ProtoReader.NoteObject((object)createdInstance, reader);
 						message = createdInstance;
 					}
@@ -356,7 +354,7 @@ namespace Serialization
 				{
 					if (message == null)
 					{
-						global::Serialization.VMessage createdInstance = new global::Serialization.VMessage();
+						global::VMessage createdInstance = new global::VMessage();
 						ProtoBuf.ProtoReader.NoteObject((object)createdInstance, reader);
 						message = createdInstance;
 					}
@@ -371,7 +369,7 @@ namespace Serialization
 				{
 					if (message == null)
 					{
-						global::Serialization.VMessage createdInstance = new global::Serialization.VMessage();
+						global::VMessage createdInstance = new global::VMessage();
 						ProtoBuf.ProtoReader.NoteObject((object)createdInstance, reader);
 						message = createdInstance;
 					}
@@ -387,7 +385,7 @@ namespace Serialization
 				{
 					if (message == null)
 					{
-						global::Serialization.VMessage createdInstance = new global::Serialization.VMessage();
+						global::VMessage createdInstance = new global::VMessage();
 						ProtoBuf.ProtoReader.NoteObject((object)createdInstance, reader);
 						message = createdInstance;
 					}
@@ -420,36 +418,36 @@ namespace Serialization
 				{
 					if (message == null)
 					{
-						global::Serialization.VMessage createdInstance = new global::Serialization.VMessage();
+						global::VMessage createdInstance = new global::VMessage();
 						ProtoBuf.ProtoReader.NoteObject((object)createdInstance, reader);
 						message = createdInstance;
 					}
 					int encodedResponseCode = reader.ReadInt32();
-					global::Serialization.ResponseCode responseCode = default(global::Serialization.ResponseCode);
+					global::ResponseCode responseCode = default(global::ResponseCode);
 					// This is the inverse of the mapping in Write; an unknown number throws rather
 					// than producing an undefined enum value.
 					switch (encodedResponseCode)
 					{
 						case 0:
-							responseCode = global::Serialization.ResponseCode.OK;
+							responseCode = global::ResponseCode.OK;
 							break;
 						case 1:
-							responseCode = global::Serialization.ResponseCode.ProtocolViolation;
+							responseCode = global::ResponseCode.ProtocolViolation;
 							break;
 						case 2:
-							responseCode = global::Serialization.ResponseCode.UserBanned;
+							responseCode = global::ResponseCode.UserBanned;
 							break;
 						case 3:
-							responseCode = global::Serialization.ResponseCode.AuthFailure;
+							responseCode = global::ResponseCode.AuthFailure;
 							break;
 						case 4:
-							responseCode = global::Serialization.ResponseCode.NewToken;
+							responseCode = global::ResponseCode.NewToken;
 							break;
 						case 5:
-							responseCode = global::Serialization.ResponseCode.Error;
+							responseCode = global::ResponseCode.Error;
 							break;
 						default:
-							reader.ThrowEnumException(typeof(global::Serialization.ResponseCode), encodedResponseCode);
+							reader.ThrowEnumException(typeof(global::ResponseCode), encodedResponseCode);
 							break;
 					}
 					message.ResponseCode = responseCode;
@@ -459,7 +457,7 @@ namespace Serialization
 				{
 					if (message == null)
 					{
-						global::Serialization.VMessage createdInstance = new global::Serialization.VMessage();
+						global::VMessage createdInstance = new global::VMessage();
 						ProtoBuf.ProtoReader.NoteObject((object)createdInstance, reader);
 						message = createdInstance;
 					}
@@ -471,7 +469,7 @@ namespace Serialization
 				{
 					if (message == null)
 					{
-						global::Serialization.VMessage createdInstance = new global::Serialization.VMessage();
+						global::VMessage createdInstance = new global::VMessage();
 						ProtoBuf.ProtoReader.NoteObject((object)createdInstance, reader);
 						message = createdInstance;
 					}
@@ -493,13 +491,13 @@ namespace Serialization
 				{
 					if (message == null)
 					{
-						global::Serialization.VMessage createdInstance = new global::Serialization.VMessage();
+						global::VMessage createdInstance = new global::VMessage();
 						ProtoBuf.ProtoReader.NoteObject((object)createdInstance, reader);
 						message = createdInstance;
 					}
-					global::Serialization.LevelInfo existingLevelInfo = message.LevelInfo;
+					global::LevelInfo existingLevelInfo = message.LevelInfo;
 					token = ProtoBuf.ProtoReader.StartSubItem(reader);
-					global::Serialization.LevelInfo levelInfo = Read(existingLevelInfo, reader);
+					global::LevelInfo levelInfo = Read(existingLevelInfo, reader);
 					ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					if (levelInfo != null)
 					{
@@ -511,7 +509,7 @@ namespace Serialization
 				{
 					if (message == null)
 					{
-						global::Serialization.VMessage createdInstance = new global::Serialization.VMessage();
+						global::VMessage createdInstance = new global::VMessage();
 						ProtoBuf.ProtoReader.NoteObject((object)createdInstance, reader);
 						message = createdInstance;
 					}
@@ -529,15 +527,15 @@ namespace Serialization
 				{
 					if (message == null)
 					{
-						global::Serialization.VMessage createdInstance = new global::Serialization.VMessage();
+						global::VMessage createdInstance = new global::VMessage();
 						ProtoBuf.ProtoReader.NoteObject((object)createdInstance, reader);
 						message = createdInstance;
 					}
-					global::System.Collections.Generic.List<global::Serialization.VehiclePartParameters> vehiclePartParameters = message.VehiclePartParameters;
-					global::System.Collections.Generic.List<global::Serialization.VehiclePartParameters> originalVehiclePartParameters = vehiclePartParameters;
+					global::System.Collections.Generic.List<global::VehiclePartParameters> vehiclePartParameters = message.VehiclePartParameters;
+					global::System.Collections.Generic.List<global::VehiclePartParameters> originalVehiclePartParameters = vehiclePartParameters;
 					if (vehiclePartParameters == null)
 					{
-						vehiclePartParameters = new System.Collections.Generic.List<global::Serialization.VehiclePartParameters>();
+						vehiclePartParameters = new System.Collections.Generic.List<global::VehiclePartParameters>();
 					}
 					repeatedFieldNumber = reader.FieldNumber;
 					do
@@ -545,7 +543,7 @@ namespace Serialization
 						token = ProtoBuf.ProtoReader.StartSubItem(reader);
 						// List elements are always read into new instances and appended, unlike
 						// single nested fields which merge into the current value.
-						global::Serialization.VehiclePartParameters item = Read((global::Serialization.VehiclePartParameters)null, reader);
+						global::VehiclePartParameters item = Read((global::VehiclePartParameters)null, reader);
 						ProtoBuf.ProtoReader.EndSubItem(token, reader);
 						vehiclePartParameters.Add(item);
 					} while (reader.TryReadFieldHeader(repeatedFieldNumber));
@@ -559,13 +557,13 @@ namespace Serialization
 				{
 					if (message == null)
 					{
-						global::Serialization.VMessage createdInstance = new global::Serialization.VMessage();
+						global::VMessage createdInstance = new global::VMessage();
 						ProtoBuf.ProtoReader.NoteObject((object)createdInstance, reader);
 						message = createdInstance;
 					}
-					global::Serialization.VehiclePartInfo existingVehiclePartInfo = message.VehiclePartInfo;
+					global::VehiclePartInfo existingVehiclePartInfo = message.VehiclePartInfo;
 					token = ProtoBuf.ProtoReader.StartSubItem(reader);
-					global::Serialization.VehiclePartInfo vehiclePartInfo = Read(existingVehiclePartInfo, reader);
+					global::VehiclePartInfo vehiclePartInfo = Read(existingVehiclePartInfo, reader);
 					ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					if (vehiclePartInfo != null)
 					{
@@ -577,21 +575,21 @@ namespace Serialization
 				{
 					if (message == null)
 					{
-						global::Serialization.VMessage createdInstance = new global::Serialization.VMessage();
+						global::VMessage createdInstance = new global::VMessage();
 						ProtoBuf.ProtoReader.NoteObject((object)createdInstance, reader);
 						message = createdInstance;
 					}
-					global::System.Collections.Generic.List<global::Serialization.VehicleParameters> vehicleParameters = message.VehicleParameters;
-					global::System.Collections.Generic.List<global::Serialization.VehicleParameters> originalVehicleParameters = vehicleParameters;
+					global::System.Collections.Generic.List<global::VehicleParameters> vehicleParameters = message.VehicleParameters;
+					global::System.Collections.Generic.List<global::VehicleParameters> originalVehicleParameters = vehicleParameters;
 					if (vehicleParameters == null)
 					{
-						vehicleParameters = new System.Collections.Generic.List<global::Serialization.VehicleParameters>();
+						vehicleParameters = new System.Collections.Generic.List<global::VehicleParameters>();
 					}
 					repeatedFieldNumber = reader.FieldNumber;
 					do
 					{
 						token = ProtoBuf.ProtoReader.StartSubItem(reader);
-						global::Serialization.VehicleParameters item = Read((global::Serialization.VehicleParameters)null, reader);
+						global::VehicleParameters item = Read((global::VehicleParameters)null, reader);
 						ProtoBuf.ProtoReader.EndSubItem(token, reader);
 						vehicleParameters.Add(item);
 					} while (reader.TryReadFieldHeader(repeatedFieldNumber));
@@ -605,13 +603,13 @@ namespace Serialization
 				{
 					if (message == null)
 					{
-						global::Serialization.VMessage createdInstance = new global::Serialization.VMessage();
+						global::VMessage createdInstance = new global::VMessage();
 						ProtoBuf.ProtoReader.NoteObject((object)createdInstance, reader);
 						message = createdInstance;
 					}
-					global::Serialization.VehicleInfo existingVehicleInfo = message.VehicleInfo;
+					global::VehicleInfo existingVehicleInfo = message.VehicleInfo;
 					token = ProtoBuf.ProtoReader.StartSubItem(reader);
-					global::Serialization.VehicleInfo vehicleInfo = Read(existingVehicleInfo, reader);
+					global::VehicleInfo vehicleInfo = Read(existingVehicleInfo, reader);
 					ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					if (vehicleInfo != null)
 					{
@@ -623,7 +621,7 @@ namespace Serialization
 				{
 					if (message == null)
 					{
-						global::Serialization.VMessage createdInstance = new global::Serialization.VMessage();
+						global::VMessage createdInstance = new global::VMessage();
 						ProtoBuf.ProtoReader.NoteObject((object)createdInstance, reader);
 						message = createdInstance;
 					}
@@ -651,7 +649,7 @@ namespace Serialization
 				{
 					if (message == null)
 					{
-						global::Serialization.VMessage createdInstance = new global::Serialization.VMessage();
+						global::VMessage createdInstance = new global::VMessage();
 						ProtoBuf.ProtoReader.NoteObject((object)createdInstance, reader);
 						message = createdInstance;
 					}
@@ -679,13 +677,13 @@ namespace Serialization
 				{
 					if (message == null)
 					{
-						global::Serialization.VMessage createdInstance = new global::Serialization.VMessage();
+						global::VMessage createdInstance = new global::VMessage();
 						ProtoBuf.ProtoReader.NoteObject((object)createdInstance, reader);
 						message = createdInstance;
 					}
-					global::Serialization.BundleInfo existingBundleInfo = message.BundleInfo;
+					global::BundleInfo existingBundleInfo = message.BundleInfo;
 					token = ProtoBuf.ProtoReader.StartSubItem(reader);
-					global::Serialization.BundleInfo bundleInfo = Read(existingBundleInfo, reader);
+					global::BundleInfo bundleInfo = Read(existingBundleInfo, reader);
 					ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					if (bundleInfo != null)
 					{
@@ -697,7 +695,7 @@ namespace Serialization
 				{
 					if (message == null)
 					{
-						global::Serialization.VMessage createdInstance = new global::Serialization.VMessage();
+						global::VMessage createdInstance = new global::VMessage();
 						ProtoBuf.ProtoReader.NoteObject((object)createdInstance, reader);
 						message = createdInstance;
 					}
@@ -715,7 +713,7 @@ namespace Serialization
 				{
 					if (message == null)
 					{
-						global::Serialization.VMessage createdInstance = new global::Serialization.VMessage();
+						global::VMessage createdInstance = new global::VMessage();
 						ProtoBuf.ProtoReader.NoteObject((object)createdInstance, reader);
 						message = createdInstance;
 					}
@@ -760,13 +758,13 @@ namespace Serialization
 				{
 					if (message == null)
 					{
-						global::Serialization.VMessage createdInstance = new global::Serialization.VMessage();
+						global::VMessage createdInstance = new global::VMessage();
 						ProtoBuf.ProtoReader.NoteObject((object)createdInstance, reader);
 						message = createdInstance;
 					}
-					global::Serialization.ScoringParameters existingScoringParameters = message.ScoringParameters;
+					global::ScoringParameters existingScoringParameters = message.ScoringParameters;
 					token = ProtoBuf.ProtoReader.StartSubItem(reader);
-					global::Serialization.ScoringParameters scoringParameters = Read(existingScoringParameters, reader);
+					global::ScoringParameters scoringParameters = Read(existingScoringParameters, reader);
 					ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					if (scoringParameters != null)
 					{
@@ -778,13 +776,13 @@ namespace Serialization
 				{
 					if (message == null)
 					{
-						global::Serialization.VMessage createdInstance = new global::Serialization.VMessage();
+						global::VMessage createdInstance = new global::VMessage();
 						ProtoBuf.ProtoReader.NoteObject((object)createdInstance, reader);
 						message = createdInstance;
 					}
-					global::Serialization.Counter existingCounter = message.Counter;
+					global::Counter existingCounter = message.Counter;
 					token = ProtoBuf.ProtoReader.StartSubItem(reader);
-					global::Serialization.Counter counter = Read(existingCounter, reader);
+					global::Counter counter = Read(existingCounter, reader);
 					ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					if (counter != null)
 					{
@@ -796,7 +794,7 @@ namespace Serialization
 				{
 					if (message == null)
 					{
-						global::Serialization.VMessage createdInstance = new global::Serialization.VMessage();
+						global::VMessage createdInstance = new global::VMessage();
 						ProtoBuf.ProtoReader.NoteObject((object)createdInstance, reader);
 						message = createdInstance;
 					}
@@ -811,7 +809,7 @@ namespace Serialization
 				{
 					if (message == null)
 					{
-						global::Serialization.VMessage createdInstance = new global::Serialization.VMessage();
+						global::VMessage createdInstance = new global::VMessage();
 						ProtoBuf.ProtoReader.NoteObject((object)createdInstance, reader);
 						message = createdInstance;
 					}
@@ -829,7 +827,7 @@ namespace Serialization
 				{
 					if (message == null)
 					{
-						global::Serialization.VMessage createdInstance = new global::Serialization.VMessage();
+						global::VMessage createdInstance = new global::VMessage();
 						ProtoBuf.ProtoReader.NoteObject((object)createdInstance, reader);
 						message = createdInstance;
 					}
@@ -841,7 +839,7 @@ namespace Serialization
 				{
 					if (message == null)
 					{
-						global::Serialization.VMessage createdInstance = new global::Serialization.VMessage();
+						global::VMessage createdInstance = new global::VMessage();
 						ProtoBuf.ProtoReader.NoteObject((object)createdInstance, reader);
 						message = createdInstance;
 					}
@@ -859,7 +857,7 @@ namespace Serialization
 				// unknown fields reads as an empty VMessage rather than null.
 				if (message == null)
 				{
-					global::Serialization.VMessage createdInstance = new global::Serialization.VMessage();
+					global::VMessage createdInstance = new global::VMessage();
 					ProtoBuf.ProtoReader.NoteObject((object)createdInstance, reader);
 					message = createdInstance;
 				}
@@ -869,11 +867,10 @@ namespace Serialization
 			// never returns null.
 			if (message == null)
 			{
-				global::Serialization.VMessage createdInstance = new global::Serialization.VMessage();
+				global::VMessage createdInstance = new global::VMessage();
 				ProtoBuf.ProtoReader.NoteObject((object)createdInstance, reader);
 				message = createdInstance;
 			}
 			return message;
 		}
 	}
-}

@@ -3,8 +3,6 @@
 /// </summary>
 
 #pragma warning disable CS1591, CS0612, CS3021, IDE0079, IDE1006
-namespace ProtoBuf.Meta
-{
     using System;
 
     public sealed partial class AJProtoBufSerializer: ProtoBuf.Meta.TypeModel
@@ -18,25 +16,25 @@ namespace ProtoBuf.Meta
 		{
 			// The header for field 1 is written before the switch. A value that falls into the
 			// default case throws after the header has already gone to the writer.
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			switch (obj)
 			{
-				case global::ResponseCode.Success:
+				case global::ResponseCode.OK:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
 					break;
-				case global::ResponseCode.InvalidSignature:
+				case global::ResponseCode.ProtocolViolation:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
 					break;
-				case global::ResponseCode.Error:
+				case global::ResponseCode.UserBanned:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
 					break;
-				case global::ResponseCode.IAPCheckFailed:
+				case global::ResponseCode.AuthFailure:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
 					break;
-				case global::ResponseCode.TimestampError:
+				case global::ResponseCode.NewToken:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
 					break;
-				case global::ResponseCode.ServiceTempUnavailable:
+				case global::ResponseCode.Error:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest);
 					break;
 				// Members with no case here, such as values cast from an arbitrary int, cannot be
@@ -56,17 +54,17 @@ namespace ProtoBuf.Meta
 			switch (num)
 			{
 				case (int)0:
-                    return global::ResponseCode.Success;
+                    return global::ResponseCode.OK;
 				case (int)1:
-                    return global::ResponseCode.InvalidSignature;
+                    return global::ResponseCode.ProtocolViolation;
 				case (int)2:
-                    return global::ResponseCode.Error;
+                    return global::ResponseCode.UserBanned;
 				case (int)3:
-                    return global::ResponseCode.IAPCheckFailed;
+                    return global::ResponseCode.AuthFailure;
 				case (int)4:
-                    return global::ResponseCode.TimestampError;
+                    return global::ResponseCode.NewToken;
 				case (int)5:
-                    return global::ResponseCode.ServiceTempUnavailable;
+                    return global::ResponseCode.Error;
 				// Only 0 to 5 are accepted here. Any other number, including one from a newer
 				// writer, goes to ThrowEnumException instead of being stored as an unknown value.
 				default:
@@ -93,7 +91,7 @@ namespace ProtoBuf.Meta
 				{
 					// Each element gets its own header (unpacked form). Five packs give five
 					// field-1 entries, not one length-prefixed block.
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 					global::ProtoBuf.ProtoWriter.WriteInt32(item, dest);
 				}
 			}
@@ -137,7 +135,7 @@ namespace ProtoBuf.Meta
                         // The packed block is length-prefixed. StartSubItem and EndSubItem must
                         // bracket it so that reading stops exactly at its end.
                         global::ProtoBuf.SubItemToken token1 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                        while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source))
+                        while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
                         {
                             __iter_MoneyPacks.Add(source.ReadInt32());
                         }
@@ -324,7 +322,7 @@ namespace ProtoBuf.Meta
 			}
 			var tmp_Value = kvp.Value;
 			// The int value is always written, even when it is 0, unlike Price.Amount.
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(tmp_Value, dest);
 		}
 		private static global::System.Collections.Generic.KeyValuePair<string, int> Read(global::System.Collections.Generic.KeyValuePair<string, int> kvp, global::ProtoBuf.ProtoReader source)
@@ -364,7 +362,7 @@ namespace ProtoBuf.Meta
 			// which is only 0 if the instance starts at 0.
 			if (__tmp_Amount != (int)0)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(__tmp_Amount, dest);
 			}
 			var __tmp_Currency = FOO.Currency;
@@ -373,7 +371,7 @@ namespace ProtoBuf.Meta
 			// Changing the enum's underlying values changes which currency gets omitted.
 			if ((int)__tmp_Currency != (int)0)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 				switch (__tmp_Currency)
 				{
 					case global::Price.CurrencyType.MONEY:
@@ -426,16 +424,16 @@ namespace ProtoBuf.Meta
 		{
 			// All enum writers below follow the same pattern: a field-1 header, then a value from
 			// a fixed table. An unlisted member throws.
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			switch (obj)
 			{
-				case global::VehicleUpgradeType.BOOSTERS:
+				case global::VehicleUpgradeType.TopSpeedUpgrade:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
 					break;
-				case global::VehicleUpgradeType.HULL:
+				case global::VehicleUpgradeType.AccelerationUpgrade:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
 					break;
-				case global::VehicleUpgradeType.SKIN:
+				case global::VehicleUpgradeType.AccelspeedUpgrade:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
 					break;
 				default:
@@ -449,11 +447,11 @@ namespace ProtoBuf.Meta
 			switch (num)
 			{
 				case (int)0:
-                    return global::VehicleUpgradeType.BOOSTERS;
+                    return global::VehicleUpgradeType.TopSpeedUpgrade;
 				case (int)1:
-                    return global::VehicleUpgradeType.HULL;
+                    return global::VehicleUpgradeType.AccelerationUpgrade;
 				case (int)2:
-                    return global::VehicleUpgradeType.SKIN;
+                    return global::VehicleUpgradeType.AccelspeedUpgrade;
 				default:
 					source.ThrowEnumException(typeof(global::VehicleUpgradeType), num);
 					break;
@@ -462,24 +460,24 @@ namespace ProtoBuf.Meta
 		}
 		private static void Write(global::VehiclePartType obj, global::ProtoBuf.ProtoWriter dest)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			switch (obj)
 			{
-				case global::VehiclePartType.VEHICLE_PART_NONE:
+				case global::VehiclePartType.InstallablePart:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
 					break;
-				case global::VehiclePartType.VEHICLE_PART_CONE:
+				case global::VehiclePartType.ModificationalPart:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
 					break;
-				case global::VehiclePartType.VEHICLE_PART_PORTALSHIELD:
+				case global::VehiclePartType.ConsumablePart:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
 					break;
-				case global::VehiclePartType.VEHICLE_PART_ENERGYARMOR:
+				case global::VehiclePartType.TrapPart:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
 					break;
-				// VEHICLE_MAX_PARTS is serialized like any other member, as 4, and reads back as
+				// ActivatingForwardPart is serialized like any other member, as 4, and reads back as
 				// itself.
-				case global::VehiclePartType.VEHICLE_MAX_PARTS:
+				case global::VehiclePartType.ActivatingForwardPart:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
 					break;
 				default:
@@ -493,15 +491,15 @@ namespace ProtoBuf.Meta
 			switch (num)
 			{
 				case (int)0:
-                    return global::VehiclePartType.VEHICLE_PART_NONE;
+                    return global::VehiclePartType.InstallablePart;
 				case (int)1:
-                    return global::VehiclePartType.VEHICLE_PART_CONE;
+                    return global::VehiclePartType.ModificationalPart;
 				case (int)2:
-                    return global::VehiclePartType.VEHICLE_PART_PORTALSHIELD;
+                    return global::VehiclePartType.ConsumablePart;
 				case (int)3:
-                    return global::VehiclePartType.VEHICLE_PART_ENERGYARMOR;
+                    return global::VehiclePartType.TrapPart;
 				case (int)4:
-                    return global::VehiclePartType.VEHICLE_MAX_PARTS;
+                    return global::VehiclePartType.ActivatingForwardPart;
 				default:
 					source.ThrowEnumException(typeof(global::VehiclePartType), num);
 					break;
@@ -509,33 +507,33 @@ namespace ProtoBuf.Meta
 			return default(global::VehiclePartType);
 		}
 		/// <summary>
-		/// Wire numbers follow the order of the cases here: LOCKED is 0 and INSTALLED is 6. Insert
+		/// Wire numbers follow the order of the cases here: NotInstalled is 0 and NotBought is 6. Insert
 		/// new states only with a new, unused number.
 		/// </summary>
 		private static void Write(global::UpgradeState obj, global::ProtoBuf.ProtoWriter dest)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			switch (obj)
 			{
-				case global::UpgradeState.UPGRADE_LOCKED:
+				case global::UpgradeState.NotInstalled:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
 					break;
-				case global::UpgradeState.UPGRADE_AVAILABLE:
+				case global::UpgradeState.PendingInstall:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
 					break;
-				case global::UpgradeState.UPGRADE_LEVEL_1_AVAILABLE:
+				case global::UpgradeState.ProgressInstall:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
 					break;
-				case global::UpgradeState.UPGRADE_LEVEL_2_AVAILABLE:
+				case global::UpgradeState.Installed:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
 					break;
-				case global::UpgradeState.UPGRADE_LEVEL_3_AVAILABLE:
+				case global::UpgradeState.PendingUninstall:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
 					break;
-				case global::UpgradeState.UPGRADE_PURCHASED:
+				case global::UpgradeState.ProgressUninstall:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest);
 					break;
-				case global::UpgradeState.UPGRADE_INSTALLED:
+				case global::UpgradeState.NotBought:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)6, dest);
 					break;
 				default:
@@ -549,19 +547,19 @@ namespace ProtoBuf.Meta
 			switch (num)
 			{
 				case (int)0:
-                    return global::UpgradeState.UPGRADE_LOCKED;
+                    return global::UpgradeState.NotInstalled;
 				case (int)1:
-                    return global::UpgradeState.UPGRADE_AVAILABLE;
+                    return global::UpgradeState.PendingInstall;
 				case (int)2:
-                    return global::UpgradeState.UPGRADE_LEVEL_1_AVAILABLE;
+                    return global::UpgradeState.ProgressInstall;
 				case (int)3:
-                    return global::UpgradeState.UPGRADE_LEVEL_2_AVAILABLE;
+                    return global::UpgradeState.Installed;
 				case (int)4:
-                    return global::UpgradeState.UPGRADE_LEVEL_3_AVAILABLE;
+                    return global::UpgradeState.PendingUninstall;
 				case (int)5:
-                    return global::UpgradeState.UPGRADE_PURCHASED;
+                    return global::UpgradeState.ProgressUninstall;
 				case (int)6:
-                    return global::UpgradeState.UPGRADE_INSTALLED;
+                    return global::UpgradeState.NotBought;
 				default:
 					source.ThrowEnumException(typeof(global::UpgradeState), num);
 					break;
@@ -574,34 +572,34 @@ namespace ProtoBuf.Meta
 		/// </summary>
 		private static void Write(global::Game.GameEvent.GameEventType obj, global::ProtoBuf.ProtoWriter dest)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			switch (obj)
 			{
-				case global::Game.GameEvent.GameEventType.EVENT_SPAWN:
+				case global::Game.GameEvent.GameEventType.ItemInstalled:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
 					break;
-				case global::Game.GameEvent.GameEventType.EVENT_EXIT_PORTAL:
+				case global::Game.GameEvent.GameEventType.LevelCompleted:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
 					break;
-				case global::Game.GameEvent.GameEventType.EVENT_COLLECT_ITEM:
+				case global::Game.GameEvent.GameEventType.StageCompleted:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
 					break;
-				case global::Game.GameEvent.GameEventType.EVENT_SMASH_PROP:
+				case global::Game.GameEvent.GameEventType.VehicleLeveled:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
 					break;
-				case global::Game.GameEvent.GameEventType.EVENT_ENTER_PORTAL:
+				case global::Game.GameEvent.GameEventType.EnteringGig:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
 					break;
-				case global::Game.GameEvent.GameEventType.EVENT_ENTER_PORTAL_COMPLETE:
+				case global::Game.GameEvent.GameEventType.VehicleBroken:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest);
 					break;
-				case global::Game.GameEvent.GameEventType.EVENT_DECIMATION_CLEARED:
+				case global::Game.GameEvent.GameEventType.VehicleFixed:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)6, dest);
 					break;
-				case global::Game.GameEvent.GameEventType.EVENT_DISTURBANCE_CLEARED:
+				case global::Game.GameEvent.GameEventType.VehiclePermanentlyFixed:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)7, dest);
 					break;
-				case global::Game.GameEvent.GameEventType.EVENT_END_OF_LEVEL:
+				case global::Game.GameEvent.GameEventType.CareerLevelUp:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)8, dest);
 					break;
 				default:
@@ -615,23 +613,23 @@ namespace ProtoBuf.Meta
 			switch (num)
 			{
 				case (int)0:
-                    return global::Game.GameEvent.GameEventType.EVENT_SPAWN;
+                    return global::Game.GameEvent.GameEventType.ItemInstalled;
 				case (int)1:
-                    return global::Game.GameEvent.GameEventType.EVENT_EXIT_PORTAL;
+                    return global::Game.GameEvent.GameEventType.LevelCompleted;
 				case (int)2:
-                    return global::Game.GameEvent.GameEventType.EVENT_COLLECT_ITEM;
+                    return global::Game.GameEvent.GameEventType.StageCompleted;
 				case (int)3:
-                    return global::Game.GameEvent.GameEventType.EVENT_SMASH_PROP;
+                    return global::Game.GameEvent.GameEventType.VehicleLeveled;
 				case (int)4:
-                    return global::Game.GameEvent.GameEventType.EVENT_ENTER_PORTAL;
+                    return global::Game.GameEvent.GameEventType.EnteringGig;
 				case (int)5:
-                    return global::Game.GameEvent.GameEventType.EVENT_ENTER_PORTAL_COMPLETE;
+                    return global::Game.GameEvent.GameEventType.VehicleBroken;
 				case (int)6:
-                    return global::Game.GameEvent.GameEventType.EVENT_DECIMATION_CLEARED;
+                    return global::Game.GameEvent.GameEventType.VehicleFixed;
 				case (int)7:
-                    return global::Game.GameEvent.GameEventType.EVENT_DISTURBANCE_CLEARED;
+                    return global::Game.GameEvent.GameEventType.VehiclePermanentlyFixed;
 				case (int)8:
-                    return global::Game.GameEvent.GameEventType.EVENT_END_OF_LEVEL;
+                    return global::Game.GameEvent.GameEventType.CareerLevelUp;
 				default:
 					source.ThrowEnumException(typeof(global::Game.GameEvent.GameEventType), num);
 					break;
@@ -640,19 +638,19 @@ namespace ProtoBuf.Meta
 		}
 		private static void Write(global::ItemState obj, global::ProtoBuf.ProtoWriter dest)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			switch (obj)
 			{
-				case global::ItemState.None:
+				case global::ItemState.Ok:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
 					break;
-				case global::ItemState.Available:
+				case global::ItemState.Destroyed:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
 					break;
-				case global::ItemState.Purchased:
+				case global::ItemState.Upgrading:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
 					break;
-				case global::ItemState.Equiped:
+				case global::ItemState.Locked:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
 					break;
 				default:
@@ -666,13 +664,13 @@ namespace ProtoBuf.Meta
 			switch (num)
 			{
 				case (int)0:
-                    return global::ItemState.None;
+                    return global::ItemState.Ok;
 				case (int)1:
-                    return global::ItemState.Available;
+                    return global::ItemState.Destroyed;
 				case (int)2:
-                    return global::ItemState.Purchased;
+                    return global::ItemState.Upgrading;
 				case (int)3:
-                    return global::ItemState.Equiped;
+                    return global::ItemState.Locked;
 				default:
 					source.ThrowEnumException(typeof(global::ItemState), num);
 					break;
@@ -680,27 +678,26 @@ namespace ProtoBuf.Meta
 			return default(global::ItemState);
 		}
 		/// <summary>
-		/// BundleNone is 0, which differs from ItemState, where 0 is None but the later numbering
-		/// does not line up. Do not share tables between these two enums.
+		/// Locked is 0 here but 3 in ItemState: the two enums share member names, not numbers. Do not share tables between these two enums.
 		/// </summary>
 		private static void Write(global::BundleState obj, global::ProtoBuf.ProtoWriter dest)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			switch (obj)
 			{
-				case global::BundleState.BundleNone:
+				case global::BundleState.Locked:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
 					break;
-				case global::BundleState.BundleLocked:
+				case global::BundleState.Available:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
 					break;
-				case global::BundleState.BundleAvailable:
+				case global::BundleState.Acquiring:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
 					break;
-				case global::BundleState.BundlePurchased:
+				case global::BundleState.Acquired:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
 					break;
-				case global::BundleState.BundleEquiped:
+				case global::BundleState.Unknown:
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
 					break;
 				default:
@@ -714,15 +711,15 @@ namespace ProtoBuf.Meta
 			switch (num)
 			{
 				case (int)0:
-                    return global::BundleState.BundleNone;
+                    return global::BundleState.Locked;
 				case (int)1:
-                    return global::BundleState.BundleLocked;
+                    return global::BundleState.Available;
 				case (int)2:
-                    return global::BundleState.BundleAvailable;
+                    return global::BundleState.Acquiring;
 				case (int)3:
-                    return global::BundleState.BundlePurchased;
+                    return global::BundleState.Acquired;
 				case (int)4:
-                    return global::BundleState.BundleEquiped;
+                    return global::BundleState.Unknown;
 				default:
 					source.ThrowEnumException(typeof(global::BundleState), num);
 					break;
@@ -795,5 +792,4 @@ namespace ProtoBuf.Meta
 			}
 		}
     }
-}
 #pragma warning restore CS1591, CS0612, CS3021, IDE0079, IDE1006
