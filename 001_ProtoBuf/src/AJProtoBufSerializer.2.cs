@@ -419,10 +419,8 @@ public sealed partial class AJProtoBufSerializer : TypeModel
 			}
 		}
 
-		// PurchasedGadgetIds has no ShouldSerialize guard and is written whenever the list is
-		// non-null, including as zero entries when empty.
 		List<string> purchasedGadgetIds = value.PurchasedGadgetIds;
-		if (purchasedGadgetIds != null)
+		if (value.ShouldSerializePurchasedGadgetIds() && purchasedGadgetIds != null)
 		{
 			foreach (string gadgetId in purchasedGadgetIds)
 			{

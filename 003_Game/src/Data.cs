@@ -799,7 +799,7 @@ namespace Game
       }
     }
 
-    public bool ShouldSerializeGadgetIds()
+    public bool ShouldSerializePurchasedGadgetIds()
     {
       return global_dirty || m_purchasedGadgetIds_dirty;
     }
