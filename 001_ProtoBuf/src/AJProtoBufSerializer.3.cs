@@ -763,7 +763,7 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 		return obj;
 	}
 	/// <summary>
-	/// All fields are optional; a frame with every value at its default writes an empty message.
+	/// Scale is required and always written; the other fields are left out at their defaults.
 	/// </summary>
 	private static void Write(global::Game.CutsceneFrame obj,ProtoWriter dest)
 	{
@@ -811,13 +811,8 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 		}
 		{
 			float val=(obj).Scale;
-			// A Scale of 0.0 is skipped like any default, so a reader whose constructor sets
-			// another scale will not keep a saved zero.
-			if(val!=((Single)0.0))
-			{
-				ProtoWriter.WriteFieldHeader(6,WireType.Fixed32,dest);
-				ProtoWriter.WriteSingle(val,dest);
-			}
+			ProtoWriter.WriteFieldHeader(6,WireType.Fixed32,dest);
+			ProtoWriter.WriteSingle(val,dest);
 		}
 		{
 			bool val=(obj).IsThought;

@@ -6,9 +6,8 @@ using ProtoBuf.Meta;
 public sealed partial class AJProtoBufSerializer : TypeModel
 {
 	/// <summary>
-	/// Writes only the fields that differ from their defaults. A CompletedCriteria of exactly 0 is
-	/// left out, so the reader leaves that property untouched. Subclasses are rejected so a derived
-	/// object is never written with only its base fields.
+	/// CompletedCriteria is always written, even when it is 0, since the constructor default is 1.0.
+	/// Subclasses are rejected so a derived object is never written with only its base fields.
 	/// </summary>
 	private static void Write(BundleStage a, ProtoWriter b)
 	{
@@ -17,12 +16,8 @@ public sealed partial class AJProtoBufSerializer : TypeModel
 			ThrowUnexpectedSubtype(typeof(BundleStage), a.GetType());
 		}
 		float completedCriteria = a.CompletedCriteria;
-		// A zero value is skipped and NaN is written, because NaN compares unequal to 0.0.
-		if ((double)completedCriteria != 0.0)
-		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, b);
-			ProtoWriter.WriteSingle(completedCriteria, b);
-		}
+		ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, b);
+		ProtoWriter.WriteSingle(completedCriteria, b);
 		// A null Levels list writes nothing for field 2, and so does an empty list. After reading,
 		// both cases look the same: the property keeps whatever the target object already had.
 		if (a.Levels == null)

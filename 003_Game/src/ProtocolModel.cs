@@ -451,9 +451,8 @@ namespace Game {
     [global::ProtoBuf.ProtoContract()]
     public class BundleStage {
         /// <summary>
-        /// protobuf-net omits a float equal to 0, and the reader starts from this constructor's
-        /// value. So a stage saved with CompletedCriteria 0 comes back as 1.0. For example, 0.0f is
-        /// written as nothing and read back as 1.0f.
+        /// The reader starts from this constructor's value, so CompletedCriteria is required: a
+        /// stage saved with 0 is written and comes back as 0, not as this default of 1.0.
         /// </summary>
         public BundleStage()
         {
@@ -475,7 +474,7 @@ namespace Game {
         }
 
         private float _CompletedCriteria;
-        [global::ProtoBuf.ProtoMember(1)]
+        [global::ProtoBuf.ProtoMember(1, IsRequired = true)]
         public float CompletedCriteria {
             get => _CompletedCriteria;
             set => _CompletedCriteria = value;
@@ -606,7 +605,7 @@ namespace Game {
     public class CutsceneFrame {
         /// <summary>
         /// These defaults matter on deserialization. Zero floats and false are not written, so the
-        /// reader keeps them. Scale defaults to 1, so a frame saved with Scale 0 reloads as 1.
+        /// reader keeps them. Scale defaults to 1, so it is required and a saved 0 reloads as 0.
         /// </summary>
         public CutsceneFrame()
         {
@@ -668,7 +667,7 @@ namespace Game {
         }
 
         private float _Scale;
-        [global::ProtoBuf.ProtoMember(6)]
+        [global::ProtoBuf.ProtoMember(6, IsRequired = true)]
         public float Scale {
             get => _Scale;
             set => _Scale = value;

@@ -25,6 +25,13 @@ public class RateMePluginExample : MonoBehaviour
 
     }
 
+    void OnDestroy()
+    {
+        RateMeListener.OnRateClickedEvent -= OnRateClicked;
+        RateMeListener.OnRemindMeClickedEvent -= OnRemindMeClicked;
+        RateMeListener.OnCancelClickedEvent -= OnCancelClicked;
+    }
+
 
     void OnGUI()
     {

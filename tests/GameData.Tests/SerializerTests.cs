@@ -90,6 +90,7 @@ public class SerializerTests
         Assert.Equal(GameEvent.GameEventType.EnteringGig, Assert.Single(cutscene.Preconditions).EventType);
         BundleParameters bundle = Assert.Single(message.BundleParameters);
         Assert.Equal(0.5f, Assert.Single(bundle.Stages).CompletedCriteria);
+        Assert.Equal(0f, Samples.Read<BundleStage>(Samples.Write(new BundleStage(0f))).CompletedCriteria);
         Assert.Equal(new List<float> { 1, 2, 3 }, Assert.Single(Assert.Single(bundle.Stages).Levels).StarCriteria);
         Assert.Equal(BundleState.Acquiring, message.BundleInfo.State);
         Assert.Equal("coins100", Assert.Single(message.TransactionHistory.PendingTransactions).ProductId);
