@@ -249,12 +249,12 @@ public sealed partial class AJProtoBufSerializer : TypeModel
         // The field header is written before the value is checked, so an out-of-range value throws
         // after the header is already in the output.
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        switch ((int)instance)
+        switch (instance)
         {
-            case 0:
+            case Price.CurrencyType.MONEY:
                 ProtoWriter.WriteInt32(0, dest);
                 break;
-            case 1:
+            case Price.CurrencyType.CREDITS:
                 ProtoWriter.WriteInt32(1, dest);
                 break;
 
@@ -268,17 +268,17 @@ public sealed partial class AJProtoBufSerializer : TypeModel
     {
         // If the switch throws, this default is never returned; it is returned only for the value
         // 0.
-        Price.CurrencyType arguable = default(Price.CurrencyType);
+        Price.CurrencyType result = default(Price.CurrencyType);
         int num;
         // No field header is read here, and the passed instance is ignored; the result comes only
         // from the integer on the wire.
         switch (num = source.ReadInt32())
         {
             case 0:
-                arguable = 0;
+                result = Price.CurrencyType.MONEY;
                 break;
             case 1:
-                arguable = (Price.CurrencyType)num;
+                result = Price.CurrencyType.CREDITS;
                 break;
 
             // Only 0 and 1 are accepted, so any other value throws. A new currency member must be
@@ -288,7 +288,7 @@ public sealed partial class AJProtoBufSerializer : TypeModel
                 source.ThrowEnumException(typeof(Price.CurrencyType), num);
                 break;
         }
-        return arguable;
+        return result;
     }
 
     #endregion

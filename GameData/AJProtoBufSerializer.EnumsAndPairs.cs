@@ -75,13 +75,13 @@
 			// default value, not the number that was on the wire.
 			return default(global::ResponseCode);
 		}
-		private static void Write(global::Game.IAPParameters FOO, global::ProtoBuf.ProtoWriter dest)
+		private static void Write(global::Game.IAPParameters obj, global::ProtoBuf.ProtoWriter dest)
 		{
 			// Only the exact type is accepted. A subclass instance throws rather than being
 			// written with its extra state dropped.
-			if (FOO.GetType() != typeof(global::Game.IAPParameters))
-				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Game.IAPParameters), FOO.GetType());
-			var __tmp_MoneyPacks = FOO.MoneyPacks;
+			if (obj.GetType() != typeof(global::Game.IAPParameters))
+				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Game.IAPParameters), obj.GetType());
+			var __tmp_MoneyPacks = obj.MoneyPacks;
 			// A null list writes nothing, so on reading a null list and an empty list look the
 			// same.
 			if (__tmp_MoneyPacks != null)
@@ -165,20 +165,20 @@
 			}
 			return value;
 		}
-		private static void Write(global::Game.IO.LevelBlock.Data_Vector3 FOO, global::ProtoBuf.ProtoWriter dest)
+		private static void Write(global::Game.IO.LevelBlock.Data_Vector3 obj, global::ProtoBuf.ProtoWriter dest)
 		{
-			if (FOO.GetType() != typeof(global::Game.IO.LevelBlock.Data_Vector3))
-				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Game.IO.LevelBlock.Data_Vector3), FOO.GetType());
+			if (obj.GetType() != typeof(global::Game.IO.LevelBlock.Data_Vector3))
+				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Game.IO.LevelBlock.Data_Vector3), obj.GetType());
 			// All three components are written every time, even when they are 0, and each takes 4
 			// bytes as Fixed32. A vector therefore always encodes to 15 bytes of fields: a 1-byte
 			// header plus 4 bytes, times three.
-			var __tmp_X = FOO.X;
+			var __tmp_X = obj.X;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Fixed32, dest);
 			global::ProtoBuf.ProtoWriter.WriteSingle(__tmp_X, dest);
-			var __tmp_Y = FOO.Y;
+			var __tmp_Y = obj.Y;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Fixed32, dest);
 			global::ProtoBuf.ProtoWriter.WriteSingle(__tmp_Y, dest);
-			var __tmp_Z = FOO.Z;
+			var __tmp_Z = obj.Z;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Fixed32, dest);
 			global::ProtoBuf.ProtoWriter.WriteSingle(__tmp_Z, dest);
 		}
@@ -206,22 +206,22 @@
 			}
 			return value;
 		}
-		private static void Write(global::Game.IO.LevelBlock.Data_Quaternion FOO, global::ProtoBuf.ProtoWriter dest)
+		private static void Write(global::Game.IO.LevelBlock.Data_Quaternion obj, global::ProtoBuf.ProtoWriter dest)
 		{
-			if (FOO.GetType() != typeof(global::Game.IO.LevelBlock.Data_Quaternion))
-				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Game.IO.LevelBlock.Data_Quaternion), FOO.GetType());
+			if (obj.GetType() != typeof(global::Game.IO.LevelBlock.Data_Quaternion))
+				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Game.IO.LevelBlock.Data_Quaternion), obj.GetType());
 			// Same layout as Data_Vector3, with W added as field 4. All four floats are always
 			// present.
-			var __tmp_X = FOO.X;
+			var __tmp_X = obj.X;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Fixed32, dest);
 			global::ProtoBuf.ProtoWriter.WriteSingle(__tmp_X, dest);
-			var __tmp_Y = FOO.Y;
+			var __tmp_Y = obj.Y;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Fixed32, dest);
 			global::ProtoBuf.ProtoWriter.WriteSingle(__tmp_Y, dest);
-			var __tmp_Z = FOO.Z;
+			var __tmp_Z = obj.Z;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Fixed32, dest);
 			global::ProtoBuf.ProtoWriter.WriteSingle(__tmp_Z, dest);
-			var __tmp_W = FOO.W;
+			var __tmp_W = obj.W;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Fixed32, dest);
 			global::ProtoBuf.ProtoWriter.WriteSingle(__tmp_W, dest);
 		}
@@ -267,9 +267,9 @@
 				// The value is nested as a length-delimited sub-message. The token returned here
 				// must be passed to EndSubItem after the inner Write, or the length prefix is not
 				// completed.
-				global::ProtoBuf.SubItemToken isk = ProtoBuf.ProtoWriter.StartSubItem(tmp_Value, dest);
+				global::ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(tmp_Value, dest);
 				Write(tmp_Value, dest);
-				ProtoBuf.ProtoWriter.EndSubItem(isk, dest);
+				ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 			}
 		}
 		private static global::System.Collections.Generic.KeyValuePair<string, global::Game.IO.Data_KingHack> Read(global::System.Collections.Generic.KeyValuePair<string, global::Game.IO.Data_KingHack> kvp, global::ProtoBuf.ProtoReader source)
@@ -295,9 +295,9 @@
                         // The existing value is passed down so the nested Read can merge into it
                         // instead of always building a new one.
                         global::Game.IO.Data_KingHack value = val;
-                        global::ProtoBuf.SubItemToken isk = ProtoBuf.ProtoReader.StartSubItem(source);
+                        global::ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
                         global::Game.IO.Data_KingHack tmp = Read(value, source);
-                        ProtoBuf.ProtoReader.EndSubItem(isk, source);
+                        ProtoBuf.ProtoReader.EndSubItem(token, source);
                         // A null result leaves the previous value in place.
                         if (tmp != null)
                             val = tmp;
@@ -353,11 +353,11 @@
 			kvp = new global::System.Collections.Generic.KeyValuePair<string, int>(key, val);
 			return kvp;
 		}
-		private static void Write(global::Price FOO, global::ProtoBuf.ProtoWriter dest)
+		private static void Write(global::Price obj, global::ProtoBuf.ProtoWriter dest)
 		{
-			if (FOO.GetType() != typeof(global::Price))
-				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Price), FOO.GetType());
-			var __tmp_Amount = FOO.Amount;
+			if (obj.GetType() != typeof(global::Price))
+				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Price), obj.GetType());
+			var __tmp_Amount = obj.Amount;
 			// Zero is omitted. On reading, an absent Amount leaves the target's current value,
 			// which is only 0 if the instance starts at 0.
 			if (__tmp_Amount != (int)0)
@@ -365,7 +365,7 @@
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(__tmp_Amount, dest);
 			}
-			var __tmp_Currency = FOO.Currency;
+			var __tmp_Currency = obj.Currency;
 			// Whether the field is written depends on the enum's underlying value being nonzero.
 			// The number actually written comes from the switch below, so the two are independent.
 			// Changing the enum's underlying values changes which currency gets omitted.
@@ -385,7 +385,7 @@
 						break;
 				}
 			}
-			var __tmp_CurrencyIconName = FOO.CurrencyIconName;
+			var __tmp_CurrencyIconName = obj.CurrencyIconName;
 			// A null icon name is omitted, and reading leaves the property untouched when the
 			// field is absent.
 			if (__tmp_CurrencyIconName != null)
@@ -726,19 +726,19 @@
 			}
 			return default(global::BundleState);
 		}
-		private static void Write(global::Game.TransactionHistory.TransactionData FOO, global::ProtoBuf.ProtoWriter dest)
+		private static void Write(global::Game.TransactionHistory.TransactionData obj, global::ProtoBuf.ProtoWriter dest)
 		{
-			if (FOO.GetType() != typeof(global::Game.TransactionHistory.TransactionData))
-				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Game.TransactionHistory.TransactionData), FOO.GetType());
+			if (obj.GetType() != typeof(global::Game.TransactionHistory.TransactionData))
+				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Game.TransactionHistory.TransactionData), obj.GetType());
 			// Null Id or ProductId is skipped, so a record with both null encodes as an empty
 			// message and reads back as a new empty instance.
-			var __tmp_Id = FOO.Id;
+			var __tmp_Id = obj.Id;
 			if (__tmp_Id != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
 				global::ProtoBuf.ProtoWriter.WriteString(__tmp_Id, dest);
 			}
-			var __tmp_ProductId = FOO.ProductId;
+			var __tmp_ProductId = obj.ProductId;
 			if (__tmp_ProductId != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
@@ -786,9 +786,9 @@
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
 				// StartSubItem receives the value object, and EndSubItem must close this token
 				// before the next field is written.
-				global::ProtoBuf.SubItemToken isk = ProtoBuf.ProtoWriter.StartSubItem(tmp_Value, dest);
+				global::ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(tmp_Value, dest);
 				Write(tmp_Value, dest);
-				ProtoBuf.ProtoWriter.EndSubItem(isk, dest);
+				ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 			}
 		}
     }
