@@ -196,12 +196,12 @@ public sealed partial class AJProtoBufSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
 			ProtoWriter.WriteString(type, dest);
 		}
-		Dictionary<string, Game.IO.Data_KingHack> data = value.Data;
+		Dictionary<string, Game.IO.Data_BoolString> data = value.Data;
 		if (data != null)
 		{
 			// Each dictionary entry becomes its own field-2 sub-message holding one key/value
 			// pair, in the dictionary's enumeration order.
-			foreach (KeyValuePair<string, Game.IO.Data_KingHack> entry in data)
+			foreach (KeyValuePair<string, Game.IO.Data_BoolString> entry in data)
 			{
 				ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
 				// Null is passed as the tracked object because a KeyValuePair is a value type and
@@ -241,24 +241,24 @@ public sealed partial class AJProtoBufSerializer : TypeModel
 					value = new Game.IO.LevelBlockComponent();
 					ProtoReader.NoteObject(value, source);
 				}
-				Dictionary<string, Game.IO.Data_KingHack> data;
-				Dictionary<string, Game.IO.Data_KingHack> dataMap = data = value.Data;
+				Dictionary<string, Game.IO.Data_BoolString> data;
+				Dictionary<string, Game.IO.Data_BoolString> dataMap = data = value.Data;
 				if (data == null)
 				{
-					dataMap = new Dictionary<string, Game.IO.Data_KingHack>();
+					dataMap = new Dictionary<string, Game.IO.Data_BoolString>();
 				}
 				int dataField = source.FieldNumber;
 				do
 				{
 					SubItemToken token = ProtoReader.StartSubItem(source);
-					KeyValuePair<string, Game.IO.Data_KingHack> entry = Read(default(KeyValuePair<string, Game.IO.Data_KingHack>), source);
+					KeyValuePair<string, Game.IO.Data_BoolString> entry = Read(default(KeyValuePair<string, Game.IO.Data_BoolString>), source);
 					ProtoReader.EndSubItem(token, source);
 					// Dictionary.Add throws on a duplicate key, so a stream that repeats a data
 					// key fails the whole read instead of keeping the last value.
 					dataMap.Add(entry.Key, entry.Value);
 				}
 				while (source.TryReadFieldHeader(dataField));
-				Dictionary<string, Game.IO.Data_KingHack> newData = (data == dataMap ? null : dataMap);
+				Dictionary<string, Game.IO.Data_BoolString> newData = (data == dataMap ? null : dataMap);
 				if (newData != null)
 				{
 					value.Data = newData;

@@ -201,15 +201,16 @@ public sealed partial class AJProtoBufSerializer : TypeModel
         return instance;
     }
 
-    private static void Write(Data_KingHack instance, ProtoWriter dest)
+    private static void Write(Data_BoolString instance, ProtoWriter dest)
     {
-        if (instance.GetType() != typeof(Data_KingHack)) ThrowUnexpectedSubtype(typeof(Data_KingHack), instance.GetType());
-        bool value1 = instance.king;
-        // king is always written, even when false, unlike the default-skipping used for Id above.
+        if (instance.GetType() != typeof(Data_BoolString)) ThrowUnexpectedSubtype(typeof(Data_BoolString), instance.GetType());
+        bool value1 = instance.boolValue;
+        // boolValue is always written, even when false, unlike the default-skipping used for Id above.
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteBoolean(value1, dest);
-        string value = instance.hack;
-        // A null hack is omitted, and on reading a null string leaves the current hack unchanged.
+        string value = instance.stringValue;
+        // A null stringValue is omitted, and on reading a null string leaves the current stringValue
+        // unchanged.
         if (value != null)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
@@ -217,7 +218,7 @@ public sealed partial class AJProtoBufSerializer : TypeModel
         }
     }
 
-    private static Data_KingHack Read(Data_KingHack instance, ProtoReader source)
+    private static Data_BoolString Read(Data_BoolString instance, ProtoReader source)
     {
         int num;
         while ((num = source.ReadFieldHeader()) > 0)
@@ -225,22 +226,22 @@ public sealed partial class AJProtoBufSerializer : TypeModel
             switch (num)
             {
                 case 1:
-                    if (instance == null) ProtoReader.NoteObject(instance = new Data_KingHack(), source);
+                    if (instance == null) ProtoReader.NoteObject(instance = new Data_BoolString(), source);
                     bool local = source.ReadBoolean();
-                    instance.king = local;
+                    instance.boolValue = local;
                     break;
                 case 2:
-                    if (instance == null) ProtoReader.NoteObject(instance = new Data_KingHack(), source);
+                    if (instance == null) ProtoReader.NoteObject(instance = new Data_BoolString(), source);
                     string value = source.ReadString();
-                    if (value != null) instance.hack = value;
+                    if (value != null) instance.stringValue = value;
                     break;
                 default:
-                    if (instance == null) ProtoReader.NoteObject(instance = new Data_KingHack(), source);
+                    if (instance == null) ProtoReader.NoteObject(instance = new Data_BoolString(), source);
                     source.SkipField();
                     break;
             }
         }
-        if (instance == null) ProtoReader.NoteObject(instance = new Data_KingHack(), source);
+        if (instance == null) ProtoReader.NoteObject(instance = new Data_BoolString(), source);
         return instance;
     }
 
@@ -441,7 +442,7 @@ public sealed partial class AJProtoBufSerializer : TypeModel
                 Write((Data_Quaternion)value, dest);
                 break;
             case 42:
-                Write((KeyValuePair<string, Data_KingHack>)value, dest);
+                Write((KeyValuePair<string, Data_BoolString>)value, dest);
                 break;
             case 43:
                 Write((KeyValuePair<string, int>)value, dest);
@@ -483,7 +484,7 @@ public sealed partial class AJProtoBufSerializer : TypeModel
                 Write((PBList<Data_Vector3>)value, dest);
                 break;
             case 56:
-                Write((Data_KingHack)value, dest);
+                Write((Data_BoolString)value, dest);
                 break;
             case 57:
                 Write((Price.CurrencyType)value, dest);
@@ -611,7 +612,7 @@ public sealed partial class AJProtoBufSerializer : TypeModel
             case 55:
                 return Read((PBList<Data_Vector3>)value, source);
             case 56:
-                return Read((Data_KingHack)value, source);
+                return Read((Data_BoolString)value, source);
             case 57:
                 return _57(value, source);
             default:
@@ -644,7 +645,7 @@ public sealed partial class AJProtoBufSerializer : TypeModel
 
     internal static object _42(object value, ProtoReader source)
     {
-        return value == null ? Read(default(KeyValuePair<string, Data_KingHack>), source) : Read((KeyValuePair<string, Data_KingHack>)value, source);
+        return value == null ? Read(default(KeyValuePair<string, Data_BoolString>), source) : Read((KeyValuePair<string, Data_BoolString>)value, source);
     }
 
     internal static object _43(object value, ProtoReader source)

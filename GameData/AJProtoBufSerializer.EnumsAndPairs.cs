@@ -252,7 +252,7 @@
 		/// A null key or a null value is simply left out. The reader then keeps the key or value
 		/// passed in to it, so neither a null key nor a null value survives a round trip as null.
 		/// </summary>
-		private static void Write(global::System.Collections.Generic.KeyValuePair<string, global::Game.IO.Data_KingHack> kvp, global::ProtoBuf.ProtoWriter dest)
+		private static void Write(global::System.Collections.Generic.KeyValuePair<string, global::Game.IO.Data_BoolString> kvp, global::ProtoBuf.ProtoWriter dest)
 		{
 			var tmp_Key = kvp.Key;
 			if (tmp_Key != null)
@@ -272,12 +272,12 @@
 				ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 			}
 		}
-		private static global::System.Collections.Generic.KeyValuePair<string, global::Game.IO.Data_KingHack> Read(global::System.Collections.Generic.KeyValuePair<string, global::Game.IO.Data_KingHack> kvp, global::ProtoBuf.ProtoReader source)
+		private static global::System.Collections.Generic.KeyValuePair<string, global::Game.IO.Data_BoolString> Read(global::System.Collections.Generic.KeyValuePair<string, global::Game.IO.Data_BoolString> kvp, global::ProtoBuf.ProtoReader source)
 		{
             // Starts from the incoming pair so that absent fields keep their existing key or
             // value.
             string key = kvp.Key;
-            global::Game.IO.Data_KingHack val = kvp.Value;
+            global::Game.IO.Data_BoolString val = kvp.Value;
 			int num;
 			while ((num = source.ReadFieldHeader()) > 0)
 			{
@@ -294,9 +294,9 @@
                     {
                         // The existing value is passed down so the nested Read can merge into it
                         // instead of always building a new one.
-                        global::Game.IO.Data_KingHack value = val;
+                        global::Game.IO.Data_BoolString value = val;
                         global::ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-                        global::Game.IO.Data_KingHack tmp = Read(value, source);
+                        global::Game.IO.Data_BoolString tmp = Read(value, source);
                         ProtoBuf.ProtoReader.EndSubItem(token, source);
                         // A null result leaves the previous value in place.
                         if (tmp != null)
@@ -309,7 +309,7 @@
 				}
 			}
 			// KeyValuePair is immutable, so the merged result is always a new pair.
-			kvp = new global::System.Collections.Generic.KeyValuePair<string, global::Game.IO.Data_KingHack>(key, val);
+			kvp = new global::System.Collections.Generic.KeyValuePair<string, global::Game.IO.Data_BoolString>(key, val);
 			return kvp;
 		}
 		private static void Write(global::System.Collections.Generic.KeyValuePair<string, int> kvp, global::ProtoBuf.ProtoWriter dest)
@@ -769,7 +769,7 @@
 			return value;
 		}
 		/// <summary>
-		/// The same rules apply as for the Data_KingHack pair: null parts are omitted, and the
+		/// The same rules apply as for the Data_BoolString pair: null parts are omitted, and the
 		/// value is nested as a sub-message written through its own Write overload.
 		/// </summary>
 		private static void Write(global::System.Collections.Generic.KeyValuePair<string, global::PBAbstractValue> kvp, global::ProtoBuf.ProtoWriter dest)

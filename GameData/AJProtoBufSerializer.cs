@@ -53,7 +53,7 @@ using System.Collections.Generic;
 			knownTypes.Add(typeof(global::Game.IAPParameters), 39);
 			knownTypes.Add(typeof(global::Game.IO.LevelBlock.Data_Vector3), 40);
 			knownTypes.Add(typeof(global::Game.IO.LevelBlock.Data_Quaternion), 41);
-			knownTypes.Add(typeof(global::System.Collections.Generic.KeyValuePair<string, global::Game.IO.Data_KingHack>), 42);
+			knownTypes.Add(typeof(global::System.Collections.Generic.KeyValuePair<string, global::Game.IO.Data_BoolString>), 42);
 			knownTypes.Add(typeof(global::System.Collections.Generic.KeyValuePair<string, int>), 43);
 			knownTypes.Add(typeof(global::Price), 44);
 			knownTypes.Add(typeof(global::VehicleUpgradeType), 45);
@@ -67,7 +67,7 @@ using System.Collections.Generic;
 			knownTypes.Add(typeof(global::Transform_Proxy), 53);
 			knownTypes.Add(typeof(global::Component_Proxy), 54);
 			knownTypes.Add(typeof(global::PBList<global::Game.IO.LevelBlock.Data_Vector3>), 55);
-			knownTypes.Add(typeof(global::Game.IO.Data_KingHack), 56);
+			knownTypes.Add(typeof(global::Game.IO.Data_BoolString), 56);
 			knownTypes.Add(typeof(global::Price.CurrencyType), 57);
 		}
 		

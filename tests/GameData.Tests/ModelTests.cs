@@ -34,8 +34,8 @@ public class ModelTests
     public void ValueWrappersConvertBothWays()
     {
         PBValue<int> wrapped = 83;
-        Data_KingHack hack = "zone";
-        Data_KingHack king = true;
+        Data_BoolString text = "zone";
+        Data_BoolString flag = true;
         LevelBlock.Data_Vector3 data = new Vector3(1, 2, 3);
         Vector3 vector = data;
         LevelBlock.Data_Quaternion rotation = new Quaternion(0.1f, 0.2f, 0.3f, 2);
@@ -43,8 +43,8 @@ public class ModelTests
 
         Assert.Equal(83, (int)wrapped);
         Assert.Null(new PBValue<string>().ToString());
-        Assert.Equal(("zone", false), ((string)hack, (bool)hack));
-        Assert.Equal((null, true), ((string)king, (bool)king));
+        Assert.Equal(("zone", false), ((string)text, (bool)text));
+        Assert.Equal((null, true), ((string)flag, (bool)flag));
         Assert.Equal((1f, 2f, 3f), (vector.x, vector.y, vector.z));
         Assert.Equal((0.1f, 0.2f, 0.3f, 2f), (quaternion.x, quaternion.y, quaternion.z, quaternion.w));
         Assert.Throws<NullReferenceException>(() => (int)(PBValue<int>)null);

@@ -173,11 +173,11 @@ public class SerializerTests
     public void PairsWriteAndReadAlone()
     {
         KeyValuePair<string, int> count = Samples.Read<KeyValuePair<string, int>>(Samples.Write(new KeyValuePair<string, int>("stunts", 12)));
-        KeyValuePair<string, Data_KingHack> hack = Samples.Read<KeyValuePair<string, Data_KingHack>>(Samples.Write(new KeyValuePair<string, Data_KingHack>("zoneId", "z1")));
+        KeyValuePair<string, Data_BoolString> entry = Samples.Read<KeyValuePair<string, Data_BoolString>>(Samples.Write(new KeyValuePair<string, Data_BoolString>("zoneId", "z1")));
         KeyValuePair<string, PBAbstractValue> field = Samples.Read<KeyValuePair<string, PBAbstractValue>>(Samples.Write(new KeyValuePair<string, PBAbstractValue>("speed", new PBValue<float>(2.5f))));
 
         Assert.Equal(("stunts", 12), (count.Key, count.Value));
-        Assert.Equal(("zoneId", "z1", false), (hack.Key, (string)hack.Value, (bool)hack.Value));
+        Assert.Equal(("zoneId", "z1", false), (entry.Key, (string)entry.Value, (bool)entry.Value));
         Assert.Equal("speed", field.Key);
         Assert.Equal(2.5f, Assert.IsType<PBValue<float>>(field.Value).Value);
     }

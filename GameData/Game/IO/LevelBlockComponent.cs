@@ -5,52 +5,52 @@ using ProtoBuf;
 
 namespace Game.IO
 {
-    // represent a hack/king where you allow passing either vs dictionary with
+    // represent a bool/string where you allow passing either vs dictionary with
     // str value, becaus protobuf doesn't allow multiple types in dictionary
     [ProtoBuf.ProtoContract]
-    public class Data_KingHack
+    public class Data_BoolString
     {
         /// <summary>
-        /// Exactly one of king and hack is meant to carry the value. Both are always written
-        /// because of IsRequired.
+        /// Exactly one of boolValue and stringValue is meant to carry the value. Both are always
+        /// written because of IsRequired.
         /// </summary>
         [ProtoBuf.ProtoMember(1, IsRequired = true)]
-        public bool king = false;
+        public bool boolValue = false;
 
         [ProtoBuf.ProtoMember(2, IsRequired = true)]
-        public string hack = null;
+        public string stringValue = null;
 
         /// <summary>
         /// Converting a null wrapper to string or bool throws, because the field is read without a
         /// null check.
         /// </summary>
-        public static implicit operator string(Data_KingHack h)
+        public static implicit operator string(Data_BoolString data)
         {
-            return h.hack;
+            return data.stringValue;
         }
 
-        public static implicit operator bool(Data_KingHack k)
+        public static implicit operator bool(Data_BoolString data)
         {
-            return k.king;
+            return data.boolValue;
         }
 
-        public static implicit operator Data_KingHack(string h)
+        public static implicit operator Data_BoolString(string value)
         {
-            Data_KingHack k = new Data_KingHack();
-            k.hack = h;
-            return k;
+            Data_BoolString data = new Data_BoolString();
+            data.stringValue = value;
+            return data;
         }
 
-        public static implicit operator Data_KingHack(bool k)
+        public static implicit operator Data_BoolString(bool value)
         {
-            Data_KingHack h = new Data_KingHack();
-            h.king = k;
-            return h;
+            Data_BoolString data = new Data_BoolString();
+            data.boolValue = value;
+            return data;
         }
     }
 
 	/// <summary>
-	/// A typed component stored as a string-keyed map of Data_KingHack values.
+	/// A typed component stored as a string-keyed map of Data_BoolString values.
 	/// </summary>
 	[ProtoBuf.ProtoContract]
     public class LevelBlockComponent 
@@ -63,13 +63,13 @@ namespace Game.IO
         public LevelBlockComponent(string type)
         {            
             Type = type;
-            Data = new Dictionary<string, Data_KingHack>();
+            Data = new Dictionary<string, Data_BoolString>();
         }
 
         [ProtoBuf.ProtoMember(1, IsRequired = true)]
         public string Type { get; set; }
 
         [ProtoBuf.ProtoMember(2, IsRequired = true)]
-        public Dictionary<string, Data_KingHack> Data{ get; set; }
+        public Dictionary<string, Data_BoolString> Data{ get; set; }
 	}
 }
