@@ -522,9 +522,9 @@ public sealed partial class AJProtoBufSerializer : TypeModel
             case 10:
                 return Read((LevelTargetInfo)value, source);
             case 11:
-                return _11(value, source);
+                return ReadBoxedThemeCategory(value, source);
             case 12:
-                return _12(value, source);
+                return ReadBoxedStage(value, source);
             case 13:
                 return Read((LevelRootBlock)value, source);
             case 14:
@@ -576,7 +576,7 @@ public sealed partial class AJProtoBufSerializer : TypeModel
             case 37:
                 return Read((PBAbstractValue)value, source);
             case 38:
-                return _38(value, source);
+                return ReadBoxedResponseCode(value, source);
             case 39:
                 return Read((IAPParameters)value, source);
             case 40:
@@ -584,27 +584,27 @@ public sealed partial class AJProtoBufSerializer : TypeModel
             case 41:
                 return Read((Data_Quaternion)value, source);
             case 42:
-                return _42(value, source);
+                return ReadBoxedBoolStringEntry(value, source);
             case 43:
-                return _43(value, source);
+                return ReadBoxedIntEntry(value, source);
             case 44:
                 return Read((Price)value, source);
             case 45:
-                return _45(value, source);
+                return ReadBoxedVehicleUpgradeType(value, source);
             case 46:
-                return _46(value, source);
+                return ReadBoxedVehiclePartType(value, source);
             case 47:
-                return _47(value, source);
+                return ReadBoxedUpgradeState(value, source);
             case 48:
-                return _48(value, source);
+                return ReadBoxedGameEventType(value, source);
             case 49:
-                return _49(value, source);
+                return ReadBoxedItemState(value, source);
             case 50:
-                return _50(value, source);
+                return ReadBoxedBundleState(value, source);
             case 51:
                 return Read((TransactionHistory.TransactionData)value, source);
             case 52:
-                return _52(value, source);
+                return ReadBoxedValueEntry(value, source);
             case 53:
                 return Read((Transform_Proxy)value, source);
             case 54:
@@ -614,7 +614,7 @@ public sealed partial class AJProtoBufSerializer : TypeModel
             case 56:
                 return Read((Data_BoolString)value, source);
             case 57:
-                return _57(value, source);
+                return ReadBoxedCurrencyType(value, source);
             default:
                 return null;
         }
@@ -628,69 +628,69 @@ public sealed partial class AJProtoBufSerializer : TypeModel
     /// Unboxing a null object to a value type throws, so a null value starts from the type's
     /// default instead of being cast. The helpers below follow the same rule.
     /// </summary>
-    internal static object _11(object value, ProtoReader source)
+    internal static object ReadBoxedThemeCategory(object value, ProtoReader source)
     {
         return value == null ? Read(default(ThemeCategory), source) : Read((ThemeCategory)value, source);
     }
 
-    internal static object _12(object value, ProtoReader source)
+    internal static object ReadBoxedStage(object value, ProtoReader source)
     {
         return value == null ? Read(default(Stage), source) : Read((Stage)value, source);
     }
 
-    internal static object _38(object value, ProtoReader source)
+    internal static object ReadBoxedResponseCode(object value, ProtoReader source)
     {
         return value == null ? Read(default(ResponseCode), source) : Read((ResponseCode)value, source);
     }
 
-    internal static object _42(object value, ProtoReader source)
+    internal static object ReadBoxedBoolStringEntry(object value, ProtoReader source)
     {
         return value == null ? Read(default(KeyValuePair<string, Data_BoolString>), source) : Read((KeyValuePair<string, Data_BoolString>)value, source);
     }
 
-    internal static object _43(object value, ProtoReader source)
+    internal static object ReadBoxedIntEntry(object value, ProtoReader source)
     {
         return value == null ? Read(default(KeyValuePair<string, int>), source) : Read((KeyValuePair<string, int>)value, source);
     }
 
-    internal static object _45(object value, ProtoReader source)
+    internal static object ReadBoxedVehicleUpgradeType(object value, ProtoReader source)
     {
         return value == null ? Read(default(VehicleUpgradeType), source) : Read((VehicleUpgradeType)value, source);
     }
 
-    internal static object _46(object value, ProtoReader source)
+    internal static object ReadBoxedVehiclePartType(object value, ProtoReader source)
     {
         return value == null ? Read(default(VehiclePartType), source) : Read((VehiclePartType)value, source);
     }
 
-    internal static object _47(object value, ProtoReader source)
+    internal static object ReadBoxedUpgradeState(object value, ProtoReader source)
     {
         return value == null ? Read(default(UpgradeState), source) : Read((UpgradeState)value, source);
     }
 
-    internal static object _48(object value, ProtoReader source)
+    internal static object ReadBoxedGameEventType(object value, ProtoReader source)
     {
         return value == null ? Read(default(GameEvent.GameEventType), source) : Read((GameEvent.GameEventType)value, source);
     }
 
-    internal static object _49(object value, ProtoReader source)
+    internal static object ReadBoxedItemState(object value, ProtoReader source)
     {
         return value == null ? Read(default(ItemState), source) : Read((ItemState)value, source);
     }
 
-    internal static object _50(object value, ProtoReader source)
+    internal static object ReadBoxedBundleState(object value, ProtoReader source)
     {
         return value == null ? Read(default(BundleState), source) : Read((BundleState)value, source);
     }
 
-    internal static object _52(object value, ProtoReader source)
+    internal static object ReadBoxedValueEntry(object value, ProtoReader source)
     {
         // new KeyValuePair<string, PBAbstractValue>() gives a null key and null value, the same as
         // default, so a pair with neither field present comes back with both null.
         return value == null ? Read(new KeyValuePair<string, PBAbstractValue>(), source) : Read((KeyValuePair<string, PBAbstractValue>)value, source);
     }
 
-    internal static object _57(object value, ProtoReader source)
+    internal static object ReadBoxedCurrencyType(object value, ProtoReader source)
     {
         return value == null ? Read(default(Price.CurrencyType), source) : Read((Price.CurrencyType)value, source);
     }
