@@ -9,111 +9,111 @@ public sealed partial class AJProtoBufSerializer : TypeModel
 	/// CompletedCriteria is always written, even when it is 0, since the constructor default is 1.0.
 	/// Subclasses are rejected so a derived object is never written with only its base fields.
 	/// </summary>
-	private static void Write(BundleStage a, ProtoWriter b)
+	private static void Write(BundleStage instance, ProtoWriter dest)
 	{
-		if (a.GetType() != typeof(BundleStage))
+		if (instance.GetType() != typeof(BundleStage))
 		{
-			ThrowUnexpectedSubtype(typeof(BundleStage), a.GetType());
+			ThrowUnexpectedSubtype(typeof(BundleStage), instance.GetType());
 		}
-		float completedCriteria = a.CompletedCriteria;
-		ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, b);
-		ProtoWriter.WriteSingle(completedCriteria, b);
+		float completedCriteria = instance.CompletedCriteria;
+		ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, dest);
+		ProtoWriter.WriteSingle(completedCriteria, dest);
 		// A null Levels list writes nothing for field 2, and so does an empty list. After reading,
 		// both cases look the same: the property keeps whatever the target object already had.
-		if (a.Levels == null)
+		if (instance.Levels == null)
 		{
 			return;
 		}
-		foreach (BundleLevel levels in a.Levels)
+		foreach (BundleLevel levels in instance.Levels)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.String, b);
+			ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
 			// Each level is wrapped in its own length-delimited sub-item. The token must be passed
 			// back to EndSubItem so the length prefix is filled in correctly.
-			SubItemToken token = ProtoWriter.StartSubItem(levels, b);
-			Write(levels, b);
-			ProtoWriter.EndSubItem(token, b);
+			SubItemToken token = ProtoWriter.StartSubItem(levels, dest);
+			Write(levels, dest);
+			ProtoWriter.EndSubItem(token, dest);
 		}
 	}
 
 	/// <summary>
-	/// Reads fields until the end of this sub-message. If a is null, the object is created on the
-	/// first field and registered with NoteObject before any value is stored. An empty message
+	/// Reads fields until the end of this sub-message. If instance is null, the object is created on
+	/// the first field and registered with NoteObject before any value is stored. An empty message
 	/// still gets a fresh instance, so the result is never null.
 	/// </summary>
-	private static BundleStage Read(BundleStage a, ProtoReader b)
+	private static BundleStage Read(BundleStage instance, ProtoReader source)
 	{
 		int num;
-		while ((num = b.ReadFieldHeader()) > 0)
+		while ((num = source.ReadFieldHeader()) > 0)
 		{
 			switch (num)
 			{
 			case 1:
-				if (a == null)
+				if (instance == null)
 				{
 					BundleStage bundleStage = new BundleStage();
-					ProtoReader.NoteObject(bundleStage, b);
-					a = bundleStage;
+					ProtoReader.NoteObject(bundleStage, source);
+					instance = bundleStage;
 				}
 				{
-					float value = b.ReadSingle();
-					a.CompletedCriteria = value;
+					float value = source.ReadSingle();
+					instance.CompletedCriteria = value;
 					break;
 				}
 			case 2:
-				if (a == null)
+				if (instance == null)
 				{
 					BundleStage bundleStage2 = new BundleStage();
-					ProtoReader.NoteObject(bundleStage2, b);
-					a = bundleStage2;
+					ProtoReader.NoteObject(bundleStage2, source);
+					instance = bundleStage2;
 				}
 				{
-					System.Collections.Generic.List<BundleLevel> list = a.Levels;
+					System.Collections.Generic.List<BundleLevel> list = instance.Levels;
 					System.Collections.Generic.List<BundleLevel> obj = list;
 					if (list == null)
 					{
 						list = new System.Collections.Generic.List<BundleLevel>();
 					}
-					int fieldNumber = b.FieldNumber;
+					int fieldNumber = source.FieldNumber;
 					// Each level is a length-delimited sub-message under field 2. The loop keeps
 					// reading while the next header is still field 2, so a run of levels is
 					// consumed in one pass.
 					do
 					{
 						System.Collections.Generic.List<BundleLevel> obj2 = list;
-						SubItemToken token = ProtoReader.StartSubItem(b);
-						BundleLevel item = Read((BundleLevel)null, b);
-						ProtoReader.EndSubItem(token, b);
+						SubItemToken token = ProtoReader.StartSubItem(source);
+						BundleLevel item = Read((BundleLevel)null, source);
+						ProtoReader.EndSubItem(token, source);
 						obj2.Add(item);
 					}
-					while (b.TryReadFieldHeader(fieldNumber));
+					while (source.TryReadFieldHeader(fieldNumber));
 					// The list only needs to be assigned back when it was created here. If Levels
 					// already held a list, the items were appended to it in place, so existing
 					// entries are kept and the new ones come after them.
 					obj = ((obj == list) ? null : list);
 					if (obj != null)
 					{
-						a.Levels = obj;
+						instance.Levels = obj;
 					}
 					break;
 				}
 			default:
-				if (a == null)
+				if (instance == null)
 				{
 					BundleStage bundleStage3 = new BundleStage();
-					ProtoReader.NoteObject(bundleStage3, b);
-					a = bundleStage3;
+					ProtoReader.NoteObject(bundleStage3, source);
+					instance = bundleStage3;
 				}
-				b.SkipField();
+				source.SkipField();
 				break;
 			}
 		}
-		if (a == null)
+		if (instance == null)
 		{
 			BundleStage bundleStage4 = new BundleStage();
-			ProtoReader.NoteObject(bundleStage4, b);
-			a = bundleStage4;
+			ProtoReader.NoteObject(bundleStage4, source);
+			instance = bundleStage4;
 		}
-		return a;
+		return instance;
 	}
 
 	/// <summary>
@@ -121,77 +121,77 @@ public sealed partial class AJProtoBufSerializer : TypeModel
 	/// is written as its own unpacked Fixed32 entry, for example three criteria give three field-3
 	/// headers.
 	/// </summary>
-	private static void Write(BundleLevel a, ProtoWriter b)
+	private static void Write(BundleLevel instance, ProtoWriter dest)
 	{
-		if (a.GetType() != typeof(BundleLevel))
+		if (instance.GetType() != typeof(BundleLevel))
 		{
-			ThrowUnexpectedSubtype(typeof(BundleLevel), a.GetType());
+			ThrowUnexpectedSubtype(typeof(BundleLevel), instance.GetType());
 		}
-		int referenceScore = a.ReferenceScore;
+		int referenceScore = instance.ReferenceScore;
 		if (referenceScore != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-			ProtoWriter.WriteInt32(referenceScore, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(referenceScore, dest);
 		}
-		string levelId = a.LevelId;
+		string levelId = instance.LevelId;
 		if (levelId != null)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.String, b);
-			ProtoWriter.WriteString(levelId, b);
+			ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+			ProtoWriter.WriteString(levelId, dest);
 		}
-		if (a.StarCriteria == null)
+		if (instance.StarCriteria == null)
 		{
 			return;
 		}
-		foreach (float starCriterion in a.StarCriteria)
+		foreach (float starCriterion in instance.StarCriteria)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Fixed32, b);
-			ProtoWriter.WriteSingle(starCriterion, b);
+			ProtoWriter.WriteFieldHeader(3, WireType.Fixed32, dest);
+			ProtoWriter.WriteSingle(starCriterion, dest);
 		}
 	}
 
-	private static BundleLevel Read(BundleLevel a, ProtoReader b)
+	private static BundleLevel Read(BundleLevel instance, ProtoReader source)
 	{
 		int num;
-		while ((num = b.ReadFieldHeader()) > 0)
+		while ((num = source.ReadFieldHeader()) > 0)
 		{
 			switch (num)
 			{
 			case 1:
-				if (a == null)
+				if (instance == null)
 				{
 					BundleLevel bundleLevel = new BundleLevel();
-					ProtoReader.NoteObject(bundleLevel, b);
-					a = bundleLevel;
+					ProtoReader.NoteObject(bundleLevel, source);
+					instance = bundleLevel;
 				}
-				a.ReferenceScore = b.ReadInt32();
+				instance.ReferenceScore = source.ReadInt32();
 				break;
 			case 2:
-				if (a == null)
+				if (instance == null)
 				{
 					BundleLevel bundleLevel2 = new BundleLevel();
-					ProtoReader.NoteObject(bundleLevel2, b);
-					a = bundleLevel2;
+					ProtoReader.NoteObject(bundleLevel2, source);
+					instance = bundleLevel2;
 				}
 				{
-					string text = b.ReadString();
+					string text = source.ReadString();
 					// LevelId is only overwritten when a string was actually read. An existing
 					// value is kept otherwise.
 					if (text != null)
 					{
-						a.LevelId = text;
+						instance.LevelId = text;
 					}
 					break;
 				}
 			case 3:
-				if (a == null)
+				if (instance == null)
 				{
 					BundleLevel bundleLevel3 = new BundleLevel();
-					ProtoReader.NoteObject(bundleLevel3, b);
-					a = bundleLevel3;
+					ProtoReader.NoteObject(bundleLevel3, source);
+					instance = bundleLevel3;
 				}
 				{
-					System.Collections.Generic.List<float> list = a.StarCriteria;
+					System.Collections.Generic.List<float> list = instance.StarCriteria;
 					System.Collections.Generic.List<float> obj = list;
 					if (list == null)
 					{
@@ -201,194 +201,194 @@ public sealed partial class AJProtoBufSerializer : TypeModel
 					// one Fixed32 value per field header. A String wire type means a packed block
 					// of Fixed32 values inside one length prefix. Both shapes are accepted so
 					// either encoding reads back the same.
-					if (b.WireType != WireType.String)
+					if (source.WireType != WireType.String)
 					{
-						int fieldNumber = b.FieldNumber;
+						int fieldNumber = source.FieldNumber;
 						do
 						{
-							list.Add(b.ReadSingle());
+							list.Add(source.ReadSingle());
 						}
-						while (b.TryReadFieldHeader(fieldNumber));
+						while (source.TryReadFieldHeader(fieldNumber));
 					}
 					else
 					{
-						SubItemToken token = ProtoReader.StartSubItem(b);
-						while (ProtoReader.HasSubValue(WireType.Fixed32, b))
+						SubItemToken token = ProtoReader.StartSubItem(source);
+						while (ProtoReader.HasSubValue(WireType.Fixed32, source))
 						{
-							list.Add(b.ReadSingle());
+							list.Add(source.ReadSingle());
 						}
-						ProtoReader.EndSubItem(token, b);
+						ProtoReader.EndSubItem(token, source);
 					}
 					// Same rule as the other lists: a list that already exists is extended in
 					// place, and only a newly created list is assigned back.
 					obj = ((obj == list) ? null : list);
 					if (obj != null)
 					{
-						a.StarCriteria = obj;
+						instance.StarCriteria = obj;
 					}
 					break;
 				}
 			default:
-				if (a == null)
+				if (instance == null)
 				{
 					BundleLevel bundleLevel4 = new BundleLevel();
-					ProtoReader.NoteObject(bundleLevel4, b);
-					a = bundleLevel4;
+					ProtoReader.NoteObject(bundleLevel4, source);
+					instance = bundleLevel4;
 				}
-				b.SkipField();
+				source.SkipField();
 				break;
 			}
 		}
-		if (a == null)
+		if (instance == null)
 		{
 			BundleLevel bundleLevel5 = new BundleLevel();
-			ProtoReader.NoteObject(bundleLevel5, b);
-			a = bundleLevel5;
+			ProtoReader.NoteObject(bundleLevel5, source);
+			instance = bundleLevel5;
 		}
-		return a;
+		return instance;
 	}
 
 	/// <summary>
 	/// Only the unixTime double is stored, as a Fixed64 under field 1. A time of exactly 0.0 is not
 	/// written, so it reads back as whatever the target already held.
 	/// </summary>
-	private static void Write(Data_DateTime a, ProtoWriter b)
+	private static void Write(Data_DateTime instance, ProtoWriter dest)
 	{
-		if (a.GetType() != typeof(Data_DateTime))
+		if (instance.GetType() != typeof(Data_DateTime))
 		{
-			ThrowUnexpectedSubtype(typeof(Data_DateTime), a.GetType());
+			ThrowUnexpectedSubtype(typeof(Data_DateTime), instance.GetType());
 		}
-		double num = a.unixTime;
+		double num = instance.unixTime;
 		if (num != 0.0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Fixed64, b);
-			ProtoWriter.WriteDouble(num, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Fixed64, dest);
+			ProtoWriter.WriteDouble(num, dest);
 		}
 	}
 
-	private static Data_DateTime Read(Data_DateTime a, ProtoReader b)
+	private static Data_DateTime Read(Data_DateTime instance, ProtoReader source)
 	{
 		int num;
-		while ((num = b.ReadFieldHeader()) > 0)
+		while ((num = source.ReadFieldHeader()) > 0)
 		{
 			if (num == 1)
 			{
-				if (a == null)
+				if (instance == null)
 				{
 					Data_DateTime data_DateTime = new Data_DateTime();
-					ProtoReader.NoteObject(data_DateTime, b);
-					a = data_DateTime;
+					ProtoReader.NoteObject(data_DateTime, source);
+					instance = data_DateTime;
 				}
-				double value = b.ReadDouble();
-				a.unixTime = value;
+				double value = source.ReadDouble();
+				instance.unixTime = value;
 				continue;
 			}
-			if (a == null)
+			if (instance == null)
 			{
 				Data_DateTime data_DateTime2 = new Data_DateTime();
-				ProtoReader.NoteObject(data_DateTime2, b);
-				a = data_DateTime2;
+				ProtoReader.NoteObject(data_DateTime2, source);
+				instance = data_DateTime2;
 			}
-			b.SkipField();
+			source.SkipField();
 		}
-		if (a == null)
+		if (instance == null)
 		{
 			Data_DateTime data_DateTime3 = new Data_DateTime();
-			ProtoReader.NoteObject(data_DateTime3, b);
-			a = data_DateTime3;
+			ProtoReader.NoteObject(data_DateTime3, source);
+			instance = data_DateTime3;
 		}
-		return a;
+		return instance;
 	}
 
-	private static void Write(Data_StringList a, ProtoWriter b)
+	private static void Write(Data_StringList instance, ProtoWriter dest)
 	{
-		if (a.GetType() != typeof(Data_StringList))
+		if (instance.GetType() != typeof(Data_StringList))
 		{
-			ThrowUnexpectedSubtype(typeof(Data_StringList), a.GetType());
+			ThrowUnexpectedSubtype(typeof(Data_StringList), instance.GetType());
 		}
 		// listLength is always written, even when it is 0. This differs from the zero-skipping
 		// used elsewhere, so field 1 is present in every output. The value is written as stored
 		// and is not checked against managedList.Count.
-		int listLength = a.listLength;
-		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-		ProtoWriter.WriteInt32(listLength, b);
-		if (a.managedList == null)
+		int listLength = instance.listLength;
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+		ProtoWriter.WriteInt32(listLength, dest);
+		if (instance.managedList == null)
 		{
 			return;
 		}
 		// Each string is written under its own field-2 header. A null entry inside the list is
 		// passed straight to WriteString.
-		foreach (string managedList in a.managedList)
+		foreach (string managedList in instance.managedList)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.String, b);
-			ProtoWriter.WriteString(managedList, b);
+			ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+			ProtoWriter.WriteString(managedList, dest);
 		}
 	}
 
-	private static Data_StringList Read(Data_StringList a, ProtoReader b)
+	private static Data_StringList Read(Data_StringList instance, ProtoReader source)
 	{
 		int num;
-		while ((num = b.ReadFieldHeader()) > 0)
+		while ((num = source.ReadFieldHeader()) > 0)
 		{
 			switch (num)
 			{
 			case 1:
-				if (a == null)
+				if (instance == null)
 				{
 					Data_StringList data_StringList = new Data_StringList();
-					ProtoReader.NoteObject(data_StringList, b);
-					a = data_StringList;
+					ProtoReader.NoteObject(data_StringList, source);
+					instance = data_StringList;
 				}
-				a.listLength = b.ReadInt32();
+				instance.listLength = source.ReadInt32();
 				break;
 			case 2:
-				if (a == null)
+				if (instance == null)
 				{
 					Data_StringList data_StringList2 = new Data_StringList();
-					ProtoReader.NoteObject(data_StringList2, b);
-					a = data_StringList2;
+					ProtoReader.NoteObject(data_StringList2, source);
+					instance = data_StringList2;
 				}
 				{
-					System.Collections.Generic.List<string> list = a.managedList;
+					System.Collections.Generic.List<string> list = instance.managedList;
 					System.Collections.Generic.List<string> obj = list;
 					if (list == null)
 					{
 						list = new System.Collections.Generic.List<string>();
 					}
-					int fieldNumber = b.FieldNumber;
+					int fieldNumber = source.FieldNumber;
 					do
 					{
 						// Strings are appended one by one. Reading into an object whose
 						// managedList is already filled adds the new strings after the old ones
 						// and does not replace them.
-						list.Add(b.ReadString());
+						list.Add(source.ReadString());
 					}
-					while (b.TryReadFieldHeader(fieldNumber));
+					while (source.TryReadFieldHeader(fieldNumber));
 					obj = ((obj == list) ? null : list);
 					if (obj != null)
 					{
-						a.managedList = obj;
+						instance.managedList = obj;
 					}
 					break;
 				}
 			default:
-				if (a == null)
+				if (instance == null)
 				{
 					Data_StringList data_StringList3 = new Data_StringList();
-					ProtoReader.NoteObject(data_StringList3, b);
-					a = data_StringList3;
+					ProtoReader.NoteObject(data_StringList3, source);
+					instance = data_StringList3;
 				}
-				b.SkipField();
+				source.SkipField();
 				break;
 			}
 		}
-		if (a == null)
+		if (instance == null)
 		{
 			Data_StringList data_StringList4 = new Data_StringList();
-			ProtoReader.NoteObject(data_StringList4, b);
-			a = data_StringList4;
+			ProtoReader.NoteObject(data_StringList4, source);
+			instance = data_StringList4;
 		}
-		return a;
+		return instance;
 	}
 
 	/// <summary>
@@ -397,168 +397,168 @@ public sealed partial class AJProtoBufSerializer : TypeModel
 	/// and CoinsForStar are written unpacked, with one header per element. Field numbers 1 to 13
 	/// must stay in step with the Read method.
 	/// </summary>
-	private static void Write(ScoringParameters a, ProtoWriter b)
+	private static void Write(ScoringParameters instance, ProtoWriter dest)
 	{
-		if (a.GetType() != typeof(ScoringParameters))
+		if (instance.GetType() != typeof(ScoringParameters))
 		{
-			ThrowUnexpectedSubtype(typeof(ScoringParameters), a.GetType());
+			ThrowUnexpectedSubtype(typeof(ScoringParameters), instance.GetType());
 		}
-		int bigAirFramesThreshold = a.BigAirFramesThreshold;
+		int bigAirFramesThreshold = instance.BigAirFramesThreshold;
 		if (bigAirFramesThreshold != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-			ProtoWriter.WriteInt32(bigAirFramesThreshold, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(bigAirFramesThreshold, dest);
 		}
-		int coinsForBigAir = a.CoinsForBigAir;
+		int coinsForBigAir = instance.CoinsForBigAir;
 		if (coinsForBigAir != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-			ProtoWriter.WriteInt32(coinsForBigAir, b);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(coinsForBigAir, dest);
 		}
-		int coinsForHoleInOne = a.CoinsForHoleInOne;
+		int coinsForHoleInOne = instance.CoinsForHoleInOne;
 		if (coinsForHoleInOne != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-			ProtoWriter.WriteInt32(coinsForHoleInOne, b);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(coinsForHoleInOne, dest);
 		}
-		int coinsForLevelTarget = a.CoinsForLevelTarget;
+		int coinsForLevelTarget = instance.CoinsForLevelTarget;
 		if (coinsForLevelTarget != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
-			ProtoWriter.WriteInt32(coinsForLevelTarget, b);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(coinsForLevelTarget, dest);
 		}
-		int coinsForStayTarget = a.CoinsForStayTarget;
+		int coinsForStayTarget = instance.CoinsForStayTarget;
 		if (coinsForStayTarget != 0)
 		{
-			ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
-			ProtoWriter.WriteInt32(coinsForStayTarget, b);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(coinsForStayTarget, dest);
 		}
-		if (a.CoinsForFlip != null)
+		if (instance.CoinsForFlip != null)
 		{
-			foreach (int item in a.CoinsForFlip)
+			foreach (int item in instance.CoinsForFlip)
 			{
-				ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
-				ProtoWriter.WriteInt32(item, b);
+				ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
+				ProtoWriter.WriteInt32(item, dest);
 			}
 		}
-		int coinsForCollateralDamage = a.CoinsForCollateralDamage;
+		int coinsForCollateralDamage = instance.CoinsForCollateralDamage;
 		if (coinsForCollateralDamage != 0)
 		{
-			ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
-			ProtoWriter.WriteInt32(coinsForCollateralDamage, b);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(coinsForCollateralDamage, dest);
 		}
-		if (a.ComboBonus != null)
+		if (instance.ComboBonus != null)
 		{
-			foreach (int item2 in a.ComboBonus)
+			foreach (int item2 in instance.ComboBonus)
 			{
-				ProtoWriter.WriteFieldHeader(8, WireType.Variant, b);
-				ProtoWriter.WriteInt32(item2, b);
+				ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
+				ProtoWriter.WriteInt32(item2, dest);
 			}
 		}
-		if (a.CumulativeTargetsMultiplierProgress != null)
+		if (instance.CumulativeTargetsMultiplierProgress != null)
 		{
-			foreach (float item3 in a.CumulativeTargetsMultiplierProgress)
+			foreach (float item3 in instance.CumulativeTargetsMultiplierProgress)
 			{
-				ProtoWriter.WriteFieldHeader(9, WireType.Fixed32, b);
-				ProtoWriter.WriteSingle(item3, b);
+				ProtoWriter.WriteFieldHeader(9, WireType.Fixed32, dest);
+				ProtoWriter.WriteSingle(item3, dest);
 			}
 		}
-		int coinsForRemainingStunt = a.CoinsForRemainingStunt;
+		int coinsForRemainingStunt = instance.CoinsForRemainingStunt;
 		if (coinsForRemainingStunt != 0)
 		{
-			ProtoWriter.WriteFieldHeader(10, WireType.Variant, b);
-			ProtoWriter.WriteInt32(coinsForRemainingStunt, b);
+			ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(coinsForRemainingStunt, dest);
 		}
-		if (a.CareerLevelCriteriaCoeff != null)
+		if (instance.CareerLevelCriteriaCoeff != null)
 		{
-			foreach (float item4 in a.CareerLevelCriteriaCoeff)
+			foreach (float item4 in instance.CareerLevelCriteriaCoeff)
 			{
-				ProtoWriter.WriteFieldHeader(11, WireType.Fixed32, b);
-				ProtoWriter.WriteSingle(item4, b);
+				ProtoWriter.WriteFieldHeader(11, WireType.Fixed32, dest);
+				ProtoWriter.WriteSingle(item4, dest);
 			}
 		}
-		if (a.CoinsForCareerLevelUpCoeff != null)
+		if (instance.CoinsForCareerLevelUpCoeff != null)
 		{
-			foreach (float item5 in a.CoinsForCareerLevelUpCoeff)
+			foreach (float item5 in instance.CoinsForCareerLevelUpCoeff)
 			{
-				ProtoWriter.WriteFieldHeader(12, WireType.Fixed32, b);
-				ProtoWriter.WriteSingle(item5, b);
+				ProtoWriter.WriteFieldHeader(12, WireType.Fixed32, dest);
+				ProtoWriter.WriteSingle(item5, dest);
 			}
 		}
 		// CoinsForStar is the last field, so a null list ends the method early. Any new field
 		// added after it must come before this return.
-		if (a.CoinsForStar == null)
+		if (instance.CoinsForStar == null)
 		{
 			return;
 		}
-		foreach (int item6 in a.CoinsForStar)
+		foreach (int item6 in instance.CoinsForStar)
 		{
-			ProtoWriter.WriteFieldHeader(13, WireType.Variant, b);
-			ProtoWriter.WriteInt32(item6, b);
+			ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(item6, dest);
 		}
 	}
 
-	private static ScoringParameters Read(ScoringParameters a, ProtoReader b)
+	private static ScoringParameters Read(ScoringParameters instance, ProtoReader source)
 	{
 		int num;
-		while ((num = b.ReadFieldHeader()) > 0)
+		while ((num = source.ReadFieldHeader()) > 0)
 		{
 			switch (num)
 			{
 			case 1:
-				if (a == null)
+				if (instance == null)
 				{
 					ScoringParameters scoringParameters = new ScoringParameters();
-					ProtoReader.NoteObject(scoringParameters, b);
-					a = scoringParameters;
+					ProtoReader.NoteObject(scoringParameters, source);
+					instance = scoringParameters;
 				}
-				a.BigAirFramesThreshold = b.ReadInt32();
+				instance.BigAirFramesThreshold = source.ReadInt32();
 				break;
 			case 2:
-				if (a == null)
+				if (instance == null)
 				{
 					ScoringParameters scoringParameters2 = new ScoringParameters();
-					ProtoReader.NoteObject(scoringParameters2, b);
-					a = scoringParameters2;
+					ProtoReader.NoteObject(scoringParameters2, source);
+					instance = scoringParameters2;
 				}
-				a.CoinsForBigAir = b.ReadInt32();
+				instance.CoinsForBigAir = source.ReadInt32();
 				break;
 			case 3:
-				if (a == null)
+				if (instance == null)
 				{
 					ScoringParameters scoringParameters3 = new ScoringParameters();
-					ProtoReader.NoteObject(scoringParameters3, b);
-					a = scoringParameters3;
+					ProtoReader.NoteObject(scoringParameters3, source);
+					instance = scoringParameters3;
 				}
-				a.CoinsForHoleInOne = b.ReadInt32();
+				instance.CoinsForHoleInOne = source.ReadInt32();
 				break;
 			case 4:
-				if (a == null)
+				if (instance == null)
 				{
 					ScoringParameters scoringParameters4 = new ScoringParameters();
-					ProtoReader.NoteObject(scoringParameters4, b);
-					a = scoringParameters4;
+					ProtoReader.NoteObject(scoringParameters4, source);
+					instance = scoringParameters4;
 				}
-				a.CoinsForLevelTarget = b.ReadInt32();
+				instance.CoinsForLevelTarget = source.ReadInt32();
 				break;
 			case 5:
-				if (a == null)
+				if (instance == null)
 				{
 					ScoringParameters scoringParameters5 = new ScoringParameters();
-					ProtoReader.NoteObject(scoringParameters5, b);
-					a = scoringParameters5;
+					ProtoReader.NoteObject(scoringParameters5, source);
+					instance = scoringParameters5;
 				}
-				a.CoinsForStayTarget = b.ReadInt32();
+				instance.CoinsForStayTarget = source.ReadInt32();
 				break;
 			case 6:
-				if (a == null)
+				if (instance == null)
 				{
 					ScoringParameters scoringParameters6 = new ScoringParameters();
-					ProtoReader.NoteObject(scoringParameters6, b);
-					a = scoringParameters6;
+					ProtoReader.NoteObject(scoringParameters6, source);
+					instance = scoringParameters6;
 				}
 				{
-					System.Collections.Generic.List<int> list5 = a.CoinsForFlip;
+					System.Collections.Generic.List<int> list5 = instance.CoinsForFlip;
 					System.Collections.Generic.List<int> obj5 = list5;
 					if (list5 == null)
 					{
@@ -566,464 +566,464 @@ public sealed partial class AJProtoBufSerializer : TypeModel
 					}
 					// Accepts either unpacked Variant entries or a packed block. The packed form
 					// is read until the sub-item's length is used up.
-					if (b.WireType != WireType.String)
+					if (source.WireType != WireType.String)
 					{
-						int fieldNumber6 = b.FieldNumber;
+						int fieldNumber6 = source.FieldNumber;
 						do
 						{
-							list5.Add(b.ReadInt32());
+							list5.Add(source.ReadInt32());
 						}
-						while (b.TryReadFieldHeader(fieldNumber6));
+						while (source.TryReadFieldHeader(fieldNumber6));
 					}
 					else
 					{
-						SubItemToken token5 = ProtoReader.StartSubItem(b);
-						while (ProtoReader.HasSubValue(WireType.Variant, b))
+						SubItemToken token5 = ProtoReader.StartSubItem(source);
+						while (ProtoReader.HasSubValue(WireType.Variant, source))
 						{
-							list5.Add(b.ReadInt32());
+							list5.Add(source.ReadInt32());
 						}
-						ProtoReader.EndSubItem(token5, b);
+						ProtoReader.EndSubItem(token5, source);
 					}
 					obj5 = ((obj5 == list5) ? null : list5);
 					if (obj5 != null)
 					{
-						a.CoinsForFlip = obj5;
+						instance.CoinsForFlip = obj5;
 					}
 					break;
 				}
 			case 7:
-				if (a == null)
+				if (instance == null)
 				{
 					ScoringParameters scoringParameters7 = new ScoringParameters();
-					ProtoReader.NoteObject(scoringParameters7, b);
-					a = scoringParameters7;
+					ProtoReader.NoteObject(scoringParameters7, source);
+					instance = scoringParameters7;
 				}
-				a.CoinsForCollateralDamage = b.ReadInt32();
+				instance.CoinsForCollateralDamage = source.ReadInt32();
 				break;
 			case 8:
-				if (a == null)
+				if (instance == null)
 				{
 					ScoringParameters scoringParameters8 = new ScoringParameters();
-					ProtoReader.NoteObject(scoringParameters8, b);
-					a = scoringParameters8;
+					ProtoReader.NoteObject(scoringParameters8, source);
+					instance = scoringParameters8;
 				}
 				{
-					System.Collections.Generic.List<int> list4 = a.ComboBonus;
+					System.Collections.Generic.List<int> list4 = instance.ComboBonus;
 					System.Collections.Generic.List<int> obj4 = list4;
 					if (list4 == null)
 					{
 						list4 = new System.Collections.Generic.List<int>();
 					}
-					if (b.WireType != WireType.String)
+					if (source.WireType != WireType.String)
 					{
-						int fieldNumber5 = b.FieldNumber;
+						int fieldNumber5 = source.FieldNumber;
 						do
 						{
-							list4.Add(b.ReadInt32());
+							list4.Add(source.ReadInt32());
 						}
-						while (b.TryReadFieldHeader(fieldNumber5));
+						while (source.TryReadFieldHeader(fieldNumber5));
 					}
 					else
 					{
-						SubItemToken token4 = ProtoReader.StartSubItem(b);
-						while (ProtoReader.HasSubValue(WireType.Variant, b))
+						SubItemToken token4 = ProtoReader.StartSubItem(source);
+						while (ProtoReader.HasSubValue(WireType.Variant, source))
 						{
-							list4.Add(b.ReadInt32());
+							list4.Add(source.ReadInt32());
 						}
-						ProtoReader.EndSubItem(token4, b);
+						ProtoReader.EndSubItem(token4, source);
 					}
 					obj4 = ((obj4 == list4) ? null : list4);
 					if (obj4 != null)
 					{
-						a.ComboBonus = obj4;
+						instance.ComboBonus = obj4;
 					}
 					break;
 				}
 			case 9:
-				if (a == null)
+				if (instance == null)
 				{
 					ScoringParameters scoringParameters9 = new ScoringParameters();
-					ProtoReader.NoteObject(scoringParameters9, b);
-					a = scoringParameters9;
+					ProtoReader.NoteObject(scoringParameters9, source);
+					instance = scoringParameters9;
 				}
 				{
-					System.Collections.Generic.List<float> list3 = a.CumulativeTargetsMultiplierProgress;
+					System.Collections.Generic.List<float> list3 = instance.CumulativeTargetsMultiplierProgress;
 					System.Collections.Generic.List<float> obj3 = list3;
 					if (list3 == null)
 					{
 						list3 = new System.Collections.Generic.List<float>();
 					}
-					if (b.WireType != WireType.String)
+					if (source.WireType != WireType.String)
 					{
-						int fieldNumber4 = b.FieldNumber;
+						int fieldNumber4 = source.FieldNumber;
 						do
 						{
-							list3.Add(b.ReadSingle());
+							list3.Add(source.ReadSingle());
 						}
-						while (b.TryReadFieldHeader(fieldNumber4));
+						while (source.TryReadFieldHeader(fieldNumber4));
 					}
 					else
 					{
-						SubItemToken token3 = ProtoReader.StartSubItem(b);
-						while (ProtoReader.HasSubValue(WireType.Fixed32, b))
+						SubItemToken token3 = ProtoReader.StartSubItem(source);
+						while (ProtoReader.HasSubValue(WireType.Fixed32, source))
 						{
-							list3.Add(b.ReadSingle());
+							list3.Add(source.ReadSingle());
 						}
-						ProtoReader.EndSubItem(token3, b);
+						ProtoReader.EndSubItem(token3, source);
 					}
 					obj3 = ((obj3 == list3) ? null : list3);
 					if (obj3 != null)
 					{
-						a.CumulativeTargetsMultiplierProgress = obj3;
+						instance.CumulativeTargetsMultiplierProgress = obj3;
 					}
 					break;
 				}
 			case 10:
-				if (a == null)
+				if (instance == null)
 				{
 					ScoringParameters scoringParameters10 = new ScoringParameters();
-					ProtoReader.NoteObject(scoringParameters10, b);
-					a = scoringParameters10;
+					ProtoReader.NoteObject(scoringParameters10, source);
+					instance = scoringParameters10;
 				}
-				a.CoinsForRemainingStunt = b.ReadInt32();
+				instance.CoinsForRemainingStunt = source.ReadInt32();
 				break;
 			case 11:
-				if (a == null)
+				if (instance == null)
 				{
 					ScoringParameters scoringParameters11 = new ScoringParameters();
-					ProtoReader.NoteObject(scoringParameters11, b);
-					a = scoringParameters11;
+					ProtoReader.NoteObject(scoringParameters11, source);
+					instance = scoringParameters11;
 				}
 				{
-					System.Collections.Generic.List<float> list2 = a.CareerLevelCriteriaCoeff;
+					System.Collections.Generic.List<float> list2 = instance.CareerLevelCriteriaCoeff;
 					System.Collections.Generic.List<float> obj2 = list2;
 					if (list2 == null)
 					{
 						list2 = new System.Collections.Generic.List<float>();
 					}
-					if (b.WireType != WireType.String)
+					if (source.WireType != WireType.String)
 					{
-						int fieldNumber3 = b.FieldNumber;
+						int fieldNumber3 = source.FieldNumber;
 						do
 						{
-							list2.Add(b.ReadSingle());
+							list2.Add(source.ReadSingle());
 						}
-						while (b.TryReadFieldHeader(fieldNumber3));
+						while (source.TryReadFieldHeader(fieldNumber3));
 					}
 					else
 					{
-						SubItemToken token2 = ProtoReader.StartSubItem(b);
-						while (ProtoReader.HasSubValue(WireType.Fixed32, b))
+						SubItemToken token2 = ProtoReader.StartSubItem(source);
+						while (ProtoReader.HasSubValue(WireType.Fixed32, source))
 						{
-							list2.Add(b.ReadSingle());
+							list2.Add(source.ReadSingle());
 						}
-						ProtoReader.EndSubItem(token2, b);
+						ProtoReader.EndSubItem(token2, source);
 					}
 					obj2 = ((obj2 == list2) ? null : list2);
 					if (obj2 != null)
 					{
-						a.CareerLevelCriteriaCoeff = obj2;
+						instance.CareerLevelCriteriaCoeff = obj2;
 					}
 					break;
 				}
 			case 12:
-				if (a == null)
+				if (instance == null)
 				{
 					ScoringParameters scoringParameters12 = new ScoringParameters();
-					ProtoReader.NoteObject(scoringParameters12, b);
-					a = scoringParameters12;
+					ProtoReader.NoteObject(scoringParameters12, source);
+					instance = scoringParameters12;
 				}
 				{
-					System.Collections.Generic.List<float> list = a.CoinsForCareerLevelUpCoeff;
+					System.Collections.Generic.List<float> list = instance.CoinsForCareerLevelUpCoeff;
 					System.Collections.Generic.List<float> obj = list;
 					if (list == null)
 					{
 						list = new System.Collections.Generic.List<float>();
 					}
-					if (b.WireType != WireType.String)
+					if (source.WireType != WireType.String)
 					{
-						int fieldNumber2 = b.FieldNumber;
+						int fieldNumber2 = source.FieldNumber;
 						do
 						{
-							list.Add(b.ReadSingle());
+							list.Add(source.ReadSingle());
 						}
-						while (b.TryReadFieldHeader(fieldNumber2));
+						while (source.TryReadFieldHeader(fieldNumber2));
 					}
 					else
 					{
-						SubItemToken token = ProtoReader.StartSubItem(b);
-						while (ProtoReader.HasSubValue(WireType.Fixed32, b))
+						SubItemToken token = ProtoReader.StartSubItem(source);
+						while (ProtoReader.HasSubValue(WireType.Fixed32, source))
 						{
-							list.Add(b.ReadSingle());
+							list.Add(source.ReadSingle());
 						}
-						ProtoReader.EndSubItem(token, b);
+						ProtoReader.EndSubItem(token, source);
 					}
 					obj = ((obj == list) ? null : list);
 					if (obj != null)
 					{
-						a.CoinsForCareerLevelUpCoeff = obj;
+						instance.CoinsForCareerLevelUpCoeff = obj;
 					}
 					break;
 				}
 			case 13:
-				if (a == null)
+				if (instance == null)
 				{
 					ScoringParameters scoringParameters13 = new ScoringParameters();
-					ProtoReader.NoteObject(scoringParameters13, b);
-					a = scoringParameters13;
+					ProtoReader.NoteObject(scoringParameters13, source);
+					instance = scoringParameters13;
 				}
 				{
-					System.Collections.Generic.List<int> list = a.CoinsForStar;
+					System.Collections.Generic.List<int> list = instance.CoinsForStar;
 					System.Collections.Generic.List<int> obj = list;
 					if (list == null)
 					{
 						list = new System.Collections.Generic.List<int>();
 					}
-					if (b.WireType != WireType.String)
+					if (source.WireType != WireType.String)
 					{
-						int fieldNumber = b.FieldNumber;
+						int fieldNumber = source.FieldNumber;
 						do
 						{
-							list.Add(b.ReadInt32());
+							list.Add(source.ReadInt32());
 						}
-						while (b.TryReadFieldHeader(fieldNumber));
+						while (source.TryReadFieldHeader(fieldNumber));
 					}
 					else
 					{
-						SubItemToken token = ProtoReader.StartSubItem(b);
-						while (ProtoReader.HasSubValue(WireType.Variant, b))
+						SubItemToken token = ProtoReader.StartSubItem(source);
+						while (ProtoReader.HasSubValue(WireType.Variant, source))
 						{
-							list.Add(b.ReadInt32());
+							list.Add(source.ReadInt32());
 						}
-						ProtoReader.EndSubItem(token, b);
+						ProtoReader.EndSubItem(token, source);
 					}
 					obj = ((obj == list) ? null : list);
 					if (obj != null)
 					{
-						a.CoinsForStar = obj;
+						instance.CoinsForStar = obj;
 					}
 					break;
 				}
 			default:
-				if (a == null)
+				if (instance == null)
 				{
 					ScoringParameters scoringParameters14 = new ScoringParameters();
-					ProtoReader.NoteObject(scoringParameters14, b);
-					a = scoringParameters14;
+					ProtoReader.NoteObject(scoringParameters14, source);
+					instance = scoringParameters14;
 				}
-				b.SkipField();
+				source.SkipField();
 				break;
 			}
 		}
-		if (a == null)
+		if (instance == null)
 		{
 			ScoringParameters scoringParameters15 = new ScoringParameters();
-			ProtoReader.NoteObject(scoringParameters15, b);
-			a = scoringParameters15;
+			ProtoReader.NoteObject(scoringParameters15, source);
+			instance = scoringParameters15;
 		}
-		return a;
+		return instance;
 	}
 
 	/// <summary>
 	/// Pending entries go under field 1 and completed entries under field 2. Each entry is a nested
 	/// TransactionData message. Which list an entry belongs to depends only on its field number.
 	/// </summary>
-	private static void Write(TransactionHistory a, ProtoWriter b)
+	private static void Write(TransactionHistory instance, ProtoWriter dest)
 	{
-		if (a.GetType() != typeof(TransactionHistory))
+		if (instance.GetType() != typeof(TransactionHistory))
 		{
-			ThrowUnexpectedSubtype(typeof(TransactionHistory), a.GetType());
+			ThrowUnexpectedSubtype(typeof(TransactionHistory), instance.GetType());
 		}
-		if (a.PendingTransactions != null)
+		if (instance.PendingTransactions != null)
 		{
-			foreach (TransactionHistory.TransactionData pendingTransaction in a.PendingTransactions)
+			foreach (TransactionHistory.TransactionData pendingTransaction in instance.PendingTransactions)
 			{
-				ProtoWriter.WriteFieldHeader(1, WireType.String, b);
-				SubItemToken token = ProtoWriter.StartSubItem(pendingTransaction, b);
-				Write(pendingTransaction, b);
-				ProtoWriter.EndSubItem(token, b);
+				ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+				SubItemToken token = ProtoWriter.StartSubItem(pendingTransaction, dest);
+				Write(pendingTransaction, dest);
+				ProtoWriter.EndSubItem(token, dest);
 			}
 		}
-		if (a.CompletedTransactions == null)
+		if (instance.CompletedTransactions == null)
 		{
 			return;
 		}
-		foreach (TransactionHistory.TransactionData completedTransaction in a.CompletedTransactions)
+		foreach (TransactionHistory.TransactionData completedTransaction in instance.CompletedTransactions)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.String, b);
-			SubItemToken token2 = ProtoWriter.StartSubItem(completedTransaction, b);
-			Write(completedTransaction, b);
-			ProtoWriter.EndSubItem(token2, b);
+			ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+			SubItemToken token2 = ProtoWriter.StartSubItem(completedTransaction, dest);
+			Write(completedTransaction, dest);
+			ProtoWriter.EndSubItem(token2, dest);
 		}
 	}
 
-	private static TransactionHistory Read(TransactionHistory a, ProtoReader b)
+	private static TransactionHistory Read(TransactionHistory instance, ProtoReader source)
 	{
 		int num;
-		while ((num = b.ReadFieldHeader()) > 0)
+		while ((num = source.ReadFieldHeader()) > 0)
 		{
 			switch (num)
 			{
 			case 1:
-				if (a == null)
+				if (instance == null)
 				{
 					TransactionHistory transactionHistory = new TransactionHistory();
-					ProtoReader.NoteObject(transactionHistory, b);
-					a = transactionHistory;
+					ProtoReader.NoteObject(transactionHistory, source);
+					instance = transactionHistory;
 				}
 				{
-					System.Collections.Generic.List<TransactionHistory.TransactionData> list = a.PendingTransactions;
+					System.Collections.Generic.List<TransactionHistory.TransactionData> list = instance.PendingTransactions;
 					System.Collections.Generic.List<TransactionHistory.TransactionData> obj = list;
 					if (list == null)
 					{
 						list = new System.Collections.Generic.List<TransactionHistory.TransactionData>();
 					}
-					int fieldNumber = b.FieldNumber;
+					int fieldNumber = source.FieldNumber;
 					do
 					{
 						System.Collections.Generic.List<TransactionHistory.TransactionData> obj2 = list;
-						SubItemToken token = ProtoReader.StartSubItem(b);
+						SubItemToken token = ProtoReader.StartSubItem(source);
 						// Every entry is read into a new object, never into an existing one.
 						// Entries read from the stream are appended to any list the target already
 						// holds.
-						TransactionHistory.TransactionData item = Read((TransactionHistory.TransactionData)null, b);
-						ProtoReader.EndSubItem(token, b);
+						TransactionHistory.TransactionData item = Read((TransactionHistory.TransactionData)null, source);
+						ProtoReader.EndSubItem(token, source);
 						obj2.Add(item);
 					}
-					while (b.TryReadFieldHeader(fieldNumber));
+					while (source.TryReadFieldHeader(fieldNumber));
 					obj = ((obj == list) ? null : list);
 					if (obj != null)
 					{
-						a.PendingTransactions = obj;
+						instance.PendingTransactions = obj;
 					}
 					break;
 				}
 			case 2:
-				if (a == null)
+				if (instance == null)
 				{
 					TransactionHistory transactionHistory2 = new TransactionHistory();
-					ProtoReader.NoteObject(transactionHistory2, b);
-					a = transactionHistory2;
+					ProtoReader.NoteObject(transactionHistory2, source);
+					instance = transactionHistory2;
 				}
 				{
-					System.Collections.Generic.List<TransactionHistory.TransactionData> list2 = a.CompletedTransactions;
+					System.Collections.Generic.List<TransactionHistory.TransactionData> list2 = instance.CompletedTransactions;
 					System.Collections.Generic.List<TransactionHistory.TransactionData> obj3 = list2;
 					if (list2 == null)
 					{
 						list2 = new System.Collections.Generic.List<TransactionHistory.TransactionData>();
 					}
-					int fieldNumber2 = b.FieldNumber;
+					int fieldNumber2 = source.FieldNumber;
 					do
 					{
 						System.Collections.Generic.List<TransactionHistory.TransactionData> obj4 = list2;
-						SubItemToken token2 = ProtoReader.StartSubItem(b);
-						TransactionHistory.TransactionData item2 = Read((TransactionHistory.TransactionData)null, b);
-						ProtoReader.EndSubItem(token2, b);
+						SubItemToken token2 = ProtoReader.StartSubItem(source);
+						TransactionHistory.TransactionData item2 = Read((TransactionHistory.TransactionData)null, source);
+						ProtoReader.EndSubItem(token2, source);
 						obj4.Add(item2);
 					}
-					while (b.TryReadFieldHeader(fieldNumber2));
+					while (source.TryReadFieldHeader(fieldNumber2));
 					obj3 = ((obj3 == list2) ? null : list2);
 					if (obj3 != null)
 					{
-						a.CompletedTransactions = obj3;
+						instance.CompletedTransactions = obj3;
 					}
 					break;
 				}
 			default:
-				if (a == null)
+				if (instance == null)
 				{
 					TransactionHistory transactionHistory3 = new TransactionHistory();
-					ProtoReader.NoteObject(transactionHistory3, b);
-					a = transactionHistory3;
+					ProtoReader.NoteObject(transactionHistory3, source);
+					instance = transactionHistory3;
 				}
-				b.SkipField();
+				source.SkipField();
 				break;
 			}
 		}
-		if (a == null)
+		if (instance == null)
 		{
 			TransactionHistory transactionHistory4 = new TransactionHistory();
-			ProtoReader.NoteObject(transactionHistory4, b);
-			a = transactionHistory4;
+			ProtoReader.NoteObject(transactionHistory4, source);
+			instance = transactionHistory4;
 		}
-		return a;
+		return instance;
 	}
 
 	/// <summary>
 	/// Value is always written, even when it is 0, so a Counter is never an empty message.
 	/// </summary>
-	private static void Write(Counter a, ProtoWriter b)
+	private static void Write(Counter instance, ProtoWriter dest)
 	{
-		if (a.GetType() != typeof(Counter))
+		if (instance.GetType() != typeof(Counter))
 		{
-			ThrowUnexpectedSubtype(typeof(Counter), a.GetType());
+			ThrowUnexpectedSubtype(typeof(Counter), instance.GetType());
 		}
-		int value = a.Value;
-		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-		ProtoWriter.WriteInt32(value, b);
+		int value = instance.Value;
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+		ProtoWriter.WriteInt32(value, dest);
 	}
 
-	private static Counter Read(Counter a, ProtoReader b)
+	private static Counter Read(Counter instance, ProtoReader source)
 	{
 		int num;
-		while ((num = b.ReadFieldHeader()) > 0)
+		while ((num = source.ReadFieldHeader()) > 0)
 		{
 			if (num == 1)
 			{
-				if (a == null)
+				if (instance == null)
 				{
 					Counter counter = new Counter();
-					ProtoReader.NoteObject(counter, b);
-					a = counter;
+					ProtoReader.NoteObject(counter, source);
+					instance = counter;
 				}
-				int value = b.ReadInt32();
-				a.Value = value;
+				int value = source.ReadInt32();
+				instance.Value = value;
 				continue;
 			}
-			if (a == null)
+			if (instance == null)
 			{
 				Counter counter2 = new Counter();
-				ProtoReader.NoteObject(counter2, b);
-				a = counter2;
+				ProtoReader.NoteObject(counter2, source);
+				instance = counter2;
 			}
-			b.SkipField();
+			source.SkipField();
 		}
-		if (a == null)
+		if (instance == null)
 		{
 			Counter counter3 = new Counter();
-			ProtoReader.NoteObject(counter3, b);
-			a = counter3;
+			ProtoReader.NoteObject(counter3, source);
+			instance = counter3;
 		}
-		return a;
+		return instance;
 	}
 
 	/// <summary>
 	/// Null strings and a zero Coins value are left out, so they read back as the target's existing
 	/// values.
 	/// </summary>
-	private static void Write(CharacterParameters a, ProtoWriter b)
+	private static void Write(CharacterParameters instance, ProtoWriter dest)
 	{
-		if (a.GetType() != typeof(CharacterParameters))
+		if (instance.GetType() != typeof(CharacterParameters))
 		{
-			ThrowUnexpectedSubtype(typeof(CharacterParameters), a.GetType());
+			ThrowUnexpectedSubtype(typeof(CharacterParameters), instance.GetType());
 		}
-		string name = a.Name;
+		string name = instance.Name;
 		if (name != null)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.String, b);
-			ProtoWriter.WriteString(name, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+			ProtoWriter.WriteString(name, dest);
 		}
-		string characterResource = a.CharacterResource;
+		string characterResource = instance.CharacterResource;
 		if (characterResource != null)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.String, b);
-			ProtoWriter.WriteString(characterResource, b);
+			ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+			ProtoWriter.WriteString(characterResource, dest);
 		}
-		int coins = a.Coins;
+		int coins = instance.Coins;
 		if (coins != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-			ProtoWriter.WriteInt32(coins, b);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(coins, dest);
 		}
 	}
 }
