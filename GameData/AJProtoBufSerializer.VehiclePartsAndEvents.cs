@@ -7,14 +7,14 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 	{
 		// Only the exact type is accepted; a subclass would lose its extra fields on the wire, so
 		// it throws instead of being written as the base type.
-		if(((object)(obj)).GetType()!=typeof(VehiclePartParameters))
-		ThrowUnexpectedSubtype(typeof(VehiclePartParameters),((object)(obj)).GetType());
+		if(obj.GetType()!=typeof(VehiclePartParameters))
+		ThrowUnexpectedSubtype(typeof(VehiclePartParameters),obj.GetType());
 		{
 			int val=(obj).Index;
 			// Zero, null, false and 0.0 are treated as defaults and not written at all; a reader
 			// that finds no field leaves the property at whatever the constructor set, so a
 			// non-zero constructor default would overwrite a saved zero.
-			if(val!=((Int32)0))
+			if(val!=0)
 			{
 				ProtoWriter.WriteFieldHeader(1,WireType.Variant,dest);
 				ProtoWriter.WriteInt32(val,dest);
@@ -22,7 +22,7 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 		}
 		{
 			int val=(obj).SetIndex;
-			if(val!=((Int32)0))
+			if(val!=0)
 			{
 				ProtoWriter.WriteFieldHeader(2,WireType.Variant,dest);
 				ProtoWriter.WriteInt32(val,dest);
@@ -46,7 +46,7 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 		}
 		{
 			int val=(obj).Price;
-			if(val!=((Int32)0))
+			if(val!=0)
 			{
 				ProtoWriter.WriteFieldHeader(5,WireType.Variant,dest);
 				ProtoWriter.WriteInt32(val,dest);
@@ -94,7 +94,7 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 		}
 		{
 			int val=(obj).MaxCondition;
-			if(val!=((Int32)0))
+			if(val!=0)
 			{
 				ProtoWriter.WriteFieldHeader(10,WireType.Variant,dest);
 				ProtoWriter.WriteInt32(val,dest);
@@ -112,7 +112,7 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 		}
 		{
 			int val=(obj).UpgradeLevel;
-			if(val!=((Int32)0))
+			if(val!=0)
 			{
 				ProtoWriter.WriteFieldHeader(12,WireType.Variant,dest);
 				ProtoWriter.WriteInt32(val,dest);
@@ -120,7 +120,7 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 		}
 		{
 			int val=(obj).FixingDelayPerUnit;
-			if(val!=((Int32)0))
+			if(val!=0)
 			{
 				ProtoWriter.WriteFieldHeader(13,WireType.Variant,dest);
 				ProtoWriter.WriteInt32(val,dest);
@@ -148,21 +148,21 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 			// TopSpeedUpgrade, 1 AccelerationUpgrade, 2 AccelspeedUpgrade. The skip test compares
 			// the C# value to zero, so whichever member has C# value 0 is never written and reads
 			// back as the default.
-			if(val!=((VehicleUpgradeType)((Int32)0)))
+			if(val!=default(VehicleUpgradeType))
 			{
 				ProtoWriter.WriteFieldHeader(16,WireType.Variant,dest);
 				switch(val)
 				{
 					case VehicleUpgradeType.TopSpeedUpgrade:
-					ProtoWriter.WriteInt32(((Int32)0),dest);
+					ProtoWriter.WriteInt32(0,dest);
 					break;
 					
 					case VehicleUpgradeType.AccelerationUpgrade:
-					ProtoWriter.WriteInt32(((Int32)1),dest);
+					ProtoWriter.WriteInt32(1,dest);
 					break;
 					
 					case VehicleUpgradeType.AccelspeedUpgrade:
-					ProtoWriter.WriteInt32(((Int32)2),dest);
+					ProtoWriter.WriteInt32(2,dest);
 					break;
 					
 					default:
@@ -178,29 +178,29 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 			VehiclePartType val=(obj).ItemType;
 			// Same rule as the upgrade type: wire numbers 0 to 4 follow the order of the cases
 			// below, independent of the C# values.
-			if(val!=((VehiclePartType)((Int32)0)))
+			if(val!=default(VehiclePartType))
 			{
 				ProtoWriter.WriteFieldHeader(17,WireType.Variant,dest);
 				switch(val)
 				{
 					case VehiclePartType.InstallablePart:
-					ProtoWriter.WriteInt32(((Int32)0),dest);
+					ProtoWriter.WriteInt32(0,dest);
 					break;
 					
 					case VehiclePartType.ModificationalPart:
-					ProtoWriter.WriteInt32(((Int32)1),dest);
+					ProtoWriter.WriteInt32(1,dest);
 					break;
 					
 					case VehiclePartType.ConsumablePart:
-					ProtoWriter.WriteInt32(((Int32)2),dest);
+					ProtoWriter.WriteInt32(2,dest);
 					break;
 					
 					case VehiclePartType.TrapPart:
-					ProtoWriter.WriteInt32(((Int32)3),dest);
+					ProtoWriter.WriteInt32(3,dest);
 					break;
 					
 					case VehiclePartType.ActivatingForwardPart:
-					ProtoWriter.WriteInt32(((Int32)4),dest);
+					ProtoWriter.WriteInt32(4,dest);
 					break;
 					
 					default:
@@ -362,15 +362,15 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 				VehicleUpgradeType enumval;
 				switch(tmp)
 				{
-					case ((Int32)0):
+					case 0:
 					enumval=VehicleUpgradeType.TopSpeedUpgrade;
 					break;
 					
-					case ((Int32)1):
+					case 1:
 					enumval=VehicleUpgradeType.AccelerationUpgrade;
 					break;
 					
-					case ((Int32)2):
+					case 2:
 					enumval=VehicleUpgradeType.AccelspeedUpgrade;
 					break;
 					
@@ -394,23 +394,23 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 				VehiclePartType enumval;
 				switch(tmp)
 				{
-					case ((Int32)0):
+					case 0:
 					enumval=VehiclePartType.InstallablePart;
 					break;
 					
-					case ((Int32)1):
+					case 1:
 					enumval=VehiclePartType.ModificationalPart;
 					break;
 					
-					case ((Int32)2):
+					case 2:
 					enumval=VehiclePartType.ConsumablePart;
 					break;
 					
-					case ((Int32)3):
+					case 3:
 					enumval=VehiclePartType.TrapPart;
 					break;
 					
-					case ((Int32)4):
+					case 4:
 					enumval=VehiclePartType.ActivatingForwardPart;
 					break;
 					
@@ -447,8 +447,8 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 	private static void Write(VehiclePartInfo obj,ProtoWriter dest)
 	{
 		// Same exact-type rule as for the part parameters.
-		if(((object)(obj)).GetType()!=typeof(VehiclePartInfo))
-		ThrowUnexpectedSubtype(typeof(VehiclePartInfo),((object)(obj)).GetType());
+		if(obj.GetType()!=typeof(VehiclePartInfo))
+		ThrowUnexpectedSubtype(typeof(VehiclePartInfo),obj.GetType());
 		{
 			bool val=(obj).Bought;
 			if(val==true)
@@ -473,37 +473,37 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 			UpgradeState val=(obj).State;
 			// Wire numbers run 0 to 6 from NotInstalled to NotBought; adding a state means adding
 			// the same number in both Write and Read, or older saves decode to the wrong state.
-			if(val!=((UpgradeState)((Int32)0)))
+			if(val!=default(UpgradeState))
 			{
 				ProtoWriter.WriteFieldHeader(3,WireType.Variant,dest);
 				switch(val)
 				{
 					case UpgradeState.NotInstalled:
-					ProtoWriter.WriteInt32(((Int32)0),dest);
+					ProtoWriter.WriteInt32(0,dest);
 					break;
 					
 					case UpgradeState.PendingInstall:
-					ProtoWriter.WriteInt32(((Int32)1),dest);
+					ProtoWriter.WriteInt32(1,dest);
 					break;
 					
 					case UpgradeState.ProgressInstall:
-					ProtoWriter.WriteInt32(((Int32)2),dest);
+					ProtoWriter.WriteInt32(2,dest);
 					break;
 					
 					case UpgradeState.Installed:
-					ProtoWriter.WriteInt32(((Int32)3),dest);
+					ProtoWriter.WriteInt32(3,dest);
 					break;
 					
 					case UpgradeState.PendingUninstall:
-					ProtoWriter.WriteInt32(((Int32)4),dest);
+					ProtoWriter.WriteInt32(4,dest);
 					break;
 					
 					case UpgradeState.ProgressUninstall:
-					ProtoWriter.WriteInt32(((Int32)5),dest);
+					ProtoWriter.WriteInt32(5,dest);
 					break;
 					
 					case UpgradeState.NotBought:
-					ProtoWriter.WriteInt32(((Int32)6),dest);
+					ProtoWriter.WriteInt32(6,dest);
 					break;
 					
 					default:
@@ -515,7 +515,7 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 		}
 		{
 			int val=(obj).CurrentCondition;
-			if(val!=((Int32)0))
+			if(val!=0)
 			{
 				ProtoWriter.WriteFieldHeader(4,WireType.Variant,dest);
 				ProtoWriter.WriteInt32(val,dest);
@@ -557,31 +557,31 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 				UpgradeState enumval;
 				switch(tmp)
 				{
-					case ((Int32)0):
+					case 0:
 					enumval=UpgradeState.NotInstalled;
 					break;
 					
-					case ((Int32)1):
+					case 1:
 					enumval=UpgradeState.PendingInstall;
 					break;
 					
-					case ((Int32)2):
+					case 2:
 					enumval=UpgradeState.ProgressInstall;
 					break;
 					
-					case ((Int32)3):
+					case 3:
 					enumval=UpgradeState.Installed;
 					break;
 					
-					case ((Int32)4):
+					case 4:
 					enumval=UpgradeState.PendingUninstall;
 					break;
 					
-					case ((Int32)5):
+					case 5:
 					enumval=UpgradeState.ProgressUninstall;
 					break;
 					
-					case ((Int32)6):
+					case 6:
 					enumval=UpgradeState.NotBought;
 					break;
 					
@@ -614,8 +614,8 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 	}
 	private static void Write(global::Game.GameEvent obj,ProtoWriter dest)
 	{
-		if(((object)(obj)).GetType()!=typeof(global::Game.GameEvent))
-		ThrowUnexpectedSubtype(typeof(global::Game.GameEvent),((object)(obj)).GetType());
+		if(obj.GetType()!=typeof(global::Game.GameEvent))
+		ThrowUnexpectedSubtype(typeof(global::Game.GameEvent),obj.GetType());
 		{
 			global::Game.GameEvent.GameEventType val=(obj).EventType;
 			// Unlike the other enums here, the event type is always written with no default check,
@@ -624,39 +624,39 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 			switch(val)
 			{
 				case global::Game.GameEvent.GameEventType.ItemInstalled:
-				ProtoWriter.WriteInt32(((Int32)0),dest);
+				ProtoWriter.WriteInt32(0,dest);
 				break;
 				
 				case global::Game.GameEvent.GameEventType.LevelCompleted:
-				ProtoWriter.WriteInt32(((Int32)1),dest);
+				ProtoWriter.WriteInt32(1,dest);
 				break;
 				
 				case global::Game.GameEvent.GameEventType.StageCompleted:
-				ProtoWriter.WriteInt32(((Int32)2),dest);
+				ProtoWriter.WriteInt32(2,dest);
 				break;
 				
 				case global::Game.GameEvent.GameEventType.VehicleLeveled:
-				ProtoWriter.WriteInt32(((Int32)3),dest);
+				ProtoWriter.WriteInt32(3,dest);
 				break;
 				
 				case global::Game.GameEvent.GameEventType.EnteringGig:
-				ProtoWriter.WriteInt32(((Int32)4),dest);
+				ProtoWriter.WriteInt32(4,dest);
 				break;
 				
 				case global::Game.GameEvent.GameEventType.VehicleBroken:
-				ProtoWriter.WriteInt32(((Int32)5),dest);
+				ProtoWriter.WriteInt32(5,dest);
 				break;
 				
 				case global::Game.GameEvent.GameEventType.VehicleFixed:
-				ProtoWriter.WriteInt32(((Int32)6),dest);
+				ProtoWriter.WriteInt32(6,dest);
 				break;
 				
 				case global::Game.GameEvent.GameEventType.VehiclePermanentlyFixed:
-				ProtoWriter.WriteInt32(((Int32)7),dest);
+				ProtoWriter.WriteInt32(7,dest);
 				break;
 				
 				case global::Game.GameEvent.GameEventType.CareerLevelUp:
-				ProtoWriter.WriteInt32(((Int32)8),dest);
+				ProtoWriter.WriteInt32(8,dest);
 				break;
 				
 				// An event type with no case makes the write throw, so each new member needs a
@@ -694,39 +694,39 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 				global::Game.GameEvent.GameEventType enumval;
 				switch(tmp)
 				{
-					case ((Int32)0):
+					case 0:
 					enumval=global::Game.GameEvent.GameEventType.ItemInstalled;
 					break;
 					
-					case ((Int32)1):
+					case 1:
 					enumval=global::Game.GameEvent.GameEventType.LevelCompleted;
 					break;
 					
-					case ((Int32)2):
+					case 2:
 					enumval=global::Game.GameEvent.GameEventType.StageCompleted;
 					break;
 					
-					case ((Int32)3):
+					case 3:
 					enumval=global::Game.GameEvent.GameEventType.VehicleLeveled;
 					break;
 					
-					case ((Int32)4):
+					case 4:
 					enumval=global::Game.GameEvent.GameEventType.EnteringGig;
 					break;
 					
-					case ((Int32)5):
+					case 5:
 					enumval=global::Game.GameEvent.GameEventType.VehicleBroken;
 					break;
 					
-					case ((Int32)6):
+					case 6:
 					enumval=global::Game.GameEvent.GameEventType.VehicleFixed;
 					break;
 					
-					case ((Int32)7):
+					case 7:
 					enumval=global::Game.GameEvent.GameEventType.VehiclePermanentlyFixed;
 					break;
 					
-					case ((Int32)8):
+					case 8:
 					enumval=global::Game.GameEvent.GameEventType.CareerLevelUp;
 					break;
 					
@@ -767,8 +767,8 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 	/// </summary>
 	private static void Write(global::Game.CutsceneFrame obj,ProtoWriter dest)
 	{
-		if(((object)(obj)).GetType()!=typeof(global::Game.CutsceneFrame))
-		ThrowUnexpectedSubtype(typeof(global::Game.CutsceneFrame),((object)(obj)).GetType());
+		if(obj.GetType()!=typeof(global::Game.CutsceneFrame))
+		ThrowUnexpectedSubtype(typeof(global::Game.CutsceneFrame),obj.GetType());
 		{
 			string val=(obj).Text;
 			if(val!=null)
