@@ -169,21 +169,20 @@ public sealed partial class AJProtoBufSerializer : TypeModel
                     if (instance == null) ProtoReader.NoteObject(instance = new PBList<Data_Vector3>(), source);
                     List<Data_Vector3> list = instance.List;
                     List<Data_Vector3> local = list;
-                    int end1 = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     // A repeated field arrives as consecutive headers with the same number;
                     // TryReadFieldHeader consumes each following one, so a single case pass reads
                     // every adjacent element.
                     do
                     {
                         if (list == null) list = new List<Data_Vector3>();
-                        List<Data_Vector3> local1 = list;
                         SubItemToken token = ProtoReader.StartSubItem(source);
                         // Each element is read from default(Data_Vector3), so elements never share
                         // state with earlier ones.
-                        Data_Vector3 local2 = Read(default(Data_Vector3), source);
+                        Data_Vector3 item = Read(default(Data_Vector3), source);
                         ProtoReader.EndSubItem(token, source);
-                        local1.Add(local2);
-                    } while (source.TryReadFieldHeader(end1));
+                        list.Add(item);
+                    } while (source.TryReadFieldHeader(fieldNumber));
                     // The list is only assigned back when a new one had to be created; items read
                     // into an existing list were already appended in place, so existing items are
                     // kept and the new ones follow them.

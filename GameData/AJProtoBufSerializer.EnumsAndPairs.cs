@@ -115,20 +115,20 @@
 					}
 					// Elements are appended to any list already present, so reading into an
 					// existing instance adds to its packs rather than replacing them.
-					var __tmp_MoneyPacks = value.MoneyPacks;
-					var __iter_MoneyPacks = __tmp_MoneyPacks ?? new global::System.Collections.Generic.List<int>();
+					var original = value.MoneyPacks;
+					var list = original ?? new global::System.Collections.Generic.List<int>();
 					// Both encodings are accepted. The writer's unpacked form arrives as repeated
 					// varint fields, while a packed stream arrives as one String-typed block.
 					if (source.WireType != global::ProtoBuf.WireType.String)
                     {
-                        int fieldNum1 = source.FieldNumber;
+                        int fieldNumber = source.FieldNumber;
                         // Consumes consecutive field-1 headers in one pass. For example, three
                         // back-to-back entries 10, 20 and 30 are added by this one loop.
                         do
                         {
-                            __iter_MoneyPacks.Add(source.ReadInt32());
+                            list.Add(source.ReadInt32());
                         }
-                        while (source.TryReadFieldHeader(fieldNum1));
+                        while (source.TryReadFieldHeader(fieldNumber));
                     }
 					else
                     {
@@ -137,14 +137,14 @@
                         global::ProtoBuf.SubItemToken token1 = global::ProtoBuf.ProtoReader.StartSubItem(source);
                         while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
                         {
-                            __iter_MoneyPacks.Add(source.ReadInt32());
+                            list.Add(source.ReadInt32());
                         }
                         global::ProtoBuf.ProtoReader.EndSubItem(token1, source);
                     }
 					// The property is assigned only when a new list had to be created. An existing
 					// list was changed in place and needs no setter call.
-					var __tmp__tmp_MoneyPacks = __tmp_MoneyPacks == __iter_MoneyPacks ? null : __iter_MoneyPacks;
-					if (__tmp__tmp_MoneyPacks != null) value.MoneyPacks = __tmp__tmp_MoneyPacks;
+					var newPacks = original == list ? null : list;
+					if (newPacks != null) value.MoneyPacks = newPacks;
 				}
                 else
                 {
