@@ -68,7 +68,7 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 		}
 		{
 			float val=(obj).UpgradeDelay;
-			if(val!=((Single)0.0))
+			if(val!=0f)
 			{
 				// Floats are written as four fixed bytes, so a value such as 1.5 always costs 5
 				// bytes with the header, not a varint.
@@ -78,7 +78,7 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 		}
 		{
 			float val=(obj).TopSpeedDelta;
-			if(val!=((Single)0.0))
+			if(val!=0f)
 			{
 				ProtoWriter.WriteFieldHeader(8,WireType.Fixed32,dest);
 				ProtoWriter.WriteSingle(val,dest);
@@ -86,7 +86,7 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 		}
 		{
 			float val=(obj).AccelerationDelta;
-			if(val!=((Single)0.0))
+			if(val!=0f)
 			{
 				ProtoWriter.WriteFieldHeader(9,WireType.Fixed32,dest);
 				ProtoWriter.WriteSingle(val,dest);
@@ -128,7 +128,7 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 		}
 		{
 			float val=(obj).SpinDelta;
-			if(val!=((Single)0.0))
+			if(val!=0f)
 			{
 				ProtoWriter.WriteFieldHeader(14,WireType.Fixed32,dest);
 				ProtoWriter.WriteSingle(val,dest);
@@ -787,7 +787,7 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 		}
 		{
 			float val=(obj).BubblePos;
-			if(val!=((Single)0.0))
+			if(val!=0f)
 			{
 				ProtoWriter.WriteFieldHeader(3,WireType.Fixed32,dest);
 				ProtoWriter.WriteSingle(val,dest);
@@ -795,7 +795,7 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 		}
 		{
 			float val=(obj).PicturePosX;
-			if(val!=((Single)0.0))
+			if(val!=0f)
 			{
 				ProtoWriter.WriteFieldHeader(4,WireType.Fixed32,dest);
 				ProtoWriter.WriteSingle(val,dest);
@@ -803,7 +803,7 @@ public sealed partial class AJProtoBufSerializer:TypeModel
 		}
 		{
 			float val=(obj).PicturePosY;
-			if(val!=((Single)0.0))
+			if(val!=0f)
 			{
 				ProtoWriter.WriteFieldHeader(5,WireType.Fixed32,dest);
 				ProtoWriter.WriteSingle(val,dest);
